@@ -1,0 +1,53 @@
+using SolreTec.Plinko.Views.Balls;
+using TMPro;
+using UnityEngine;
+
+namespace SolreTec.Plinko.Views.GridObjects.Cups
+{
+    public class GridCup : AGridObject
+    {
+        [SerializeField] private long _cupMultiplier;
+        [SerializeField] private TMP_Text _multiplierText;
+
+        public int Index;
+
+        
+        public long Multiplier
+        {
+            get => _cupMultiplier;
+            set
+            {
+                _cupMultiplier = value;
+                UpdateMultiplierText();
+            }
+        }
+
+        public void UpdateMultiplierText()
+        {
+            var fullPart = _cupMultiplier/100;
+            var fractalPart = _cupMultiplier - fullPart * 100;
+
+            if (fractalPart == 0)
+            {
+                _multiplierText.text = $"{fullPart}";
+            }
+            else
+            {
+                if (fractalPart % 10 == 0)
+                {
+                    _multiplierText.text = $"{fullPart}.{fractalPart/10}";
+                }
+                else
+                {
+                    _multiplierText.text = $"{fullPart}.{fractalPart:00}";
+                }
+            }
+        }
+
+        public override void Hit(PlinkoBall ball)
+        {
+            ball.MultBetOnEnd(_cupMultiplier);
+            var betData = ball.BetData;
+        }
+    }
+}

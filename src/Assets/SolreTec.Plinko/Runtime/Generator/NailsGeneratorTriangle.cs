@@ -1,0 +1,10 @@
+using SolreTec.UnityExtensions;
+using UnityEngine;
+
+namespace SolreTec.Plinko.Generator
+{
+	[ExecuteInEditMode]
+	public class NailsGeneratorTriangle : MonoBehaviour
+	{
+	}
+}
