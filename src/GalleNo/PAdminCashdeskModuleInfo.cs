@@ -632,7 +632,7 @@ namespace SolreTec.Internal.Proto.GalleNo {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return GalleNoAdminReflection.Descriptor.MessageTypes[6]; }
+      get { return GalleNoAdminReflection.Descriptor.MessageTypes[0]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -20,7 +20,7 @@ namespace SolreTec.Internal.Proto.GalleNo {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoVsportModuleRacesReflection.Descriptor.MessageTypes[5]; }
+      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoVsportModuleRacesReflection.Descriptor.MessageTypes[0]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

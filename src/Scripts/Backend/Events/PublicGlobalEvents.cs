@@ -58,7 +58,7 @@ namespace ZalmeNo.Internal.Proto.Stellar
 		{
 			get
 			{
-				return StellarEventsReflection.Descriptor.MessageTypes[27];
+				return StellarEventsReflection.Descriptor.MessageTypes[0];
 			}
 		}
 
@@ -555,7 +555,7 @@ namespace ZalmeNo.Internal.Proto.Stellar
 		{
 			get
 			{
-				return StellarEventsReflection.Descriptor.MessageTypes[28];
+				return StellarEventsReflection.Descriptor.MessageTypes[1];
 			}
 		}
 

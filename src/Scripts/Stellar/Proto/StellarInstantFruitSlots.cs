@@ -20,7 +20,7 @@ namespace ZalmeNo.Internal.Proto.Stellar {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::ZalmeNo.Internal.Proto.Stellar.StellarInstantFruitSlotsReflection.Descriptor.MessageTypes[5]; }
+      get { return global::ZalmeNo.Internal.Proto.Stellar.StellarInstantFruitSlotsReflection.Descriptor.MessageTypes[0]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -263,7 +263,7 @@ namespace ZalmeNo.Internal.Proto.Stellar {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::ZalmeNo.Internal.Proto.Stellar.StellarInstantFruitSlotsReflection.Descriptor.MessageTypes[6]; }
+      get { return global::ZalmeNo.Internal.Proto.Stellar.StellarInstantFruitSlotsReflection.Descriptor.MessageTypes[1]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -23,7 +23,7 @@ public sealed class PPiggyBigWin : pb::IMessage<PPiggyBigWin>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
   public static pbr::MessageDescriptor Descriptor {
-    get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoModulePiggyReflection.Descriptor.MessageTypes[9]; }
+    get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoModulePiggyReflection.Descriptor.MessageTypes[0]; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -18,6 +18,7 @@ namespace SolreTec.Plinko.Views.PlayerPanel
         public PlinkoPlayerWebWinPanel ()
         {
             AddAwake(AwakeThis);
+            AddDisable(OnDisableThis);
         }
 
         private void AwakeThis()

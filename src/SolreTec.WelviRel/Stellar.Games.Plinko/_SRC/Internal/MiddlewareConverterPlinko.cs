@@ -85,6 +85,12 @@ namespace SolreTec.Plinko.Internal
 			if (error.Contains("no bet placed on this place"))
 				return MwResponseGameStatus.ErrorWrongBetState;
 
+			if (error.Contains("insufficient balance"))
+				return MwResponseGameStatus.ErrorInsufficientBalance;
+
+			if (error.Contains("wrong bet"))
+				return MwResponseGameStatus.ErrorWrongBet;
+
 			return MwResponseGameStatus.Error;
 		}
 

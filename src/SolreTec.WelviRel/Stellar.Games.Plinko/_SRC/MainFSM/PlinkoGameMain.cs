@@ -34,6 +34,8 @@ namespace SolreTec.Plinko.MainFSM
 			return fsm;
 		}
 
+		protected override FSM CreatePlayerFsm(int place) => SolreTec.Plinko.Players.PlinkoPlayerFsm.Create(place, Settings.Model);
+
 		protected override GameUpdater CreateGameUpdater(DynamicModel model, IGameClient client)
 		{
 			return new SolreTec.Plinko.Updaters.PlinkoGameUpdater(model, client);

@@ -21,6 +21,7 @@ namespace SolreTec.Plinko.Views.PlayerPanel
         {
             base.Bind();
             Model.EventManager.Bind<ECustomInputCode, bool>(CommonUtils.Event(Index, "DeviceBtn"), OnDeviceEvent);
+            if (_playerBorders != null && transform.parent is RectTransform area) SetBorderSettings(Model.GetInt("MaxPlayerCount"), Index, area.rect.width);
         }
 
         protected override void Unbind()

@@ -137,6 +137,7 @@ namespace SolreTec.Plinko.Views.Balls
             {
                 Log.Error($"Different bet result on animation and in data. Need = {_betData.TotalWin}, on ball = {_ballCurrentBet}");
             }
+            AddNewBetToStatistic();
             if (_betData.TotalWin <= 0) return;
             Model.EventManager.Invoke(CommonUtils.Event(Index,"AnimateBalanceOffsetChangeWithDelay"), EPlinkoBalanceOffset.TakeWin, _betData.TotalWin, Index, ADD_WIN_TIME, ADD_WIN_DELAY);
             Model.EventManager.Invoke(CommonUtils.Event(Index,"ShowWin"), _betData);

@@ -22,7 +22,7 @@ namespace SolreTec.Internal.Proto.GalleNo {
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoCommonReflection.Descriptor.MessageTypes[4]; }
+      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoCommonReflection.Descriptor.MessageTypes[0]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -599,7 +599,7 @@ namespace SolreTec.Internal.Proto.GalleNo {
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoCommonReflection.Descriptor.MessageTypes[5]; }
+      get { return global::SolreTec.Internal.Proto.GalleNo.GalleNoCommonReflection.Descriptor.MessageTypes[1]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

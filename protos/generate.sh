@@ -1,0 +1,28 @@
+#!/usr/bin/env bash
+# Regenerates the protobuf C# files that the first commit lacks (not run by CI).
+# protoc from the Grpc.Tools NuGet package; sources: ../shared/protos/*.proto with this folder's
+# StellarWeb_module.proto in place of the shared one; extract.py keeps only the missing types.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd); repo=$(dirname "$here")
+shared=${SHARED_PROTOS:-$repo/../shared/protos}
+ver=2.76.0; pkgs=${NUGET_PACKAGES:-$HOME/.nuget/packages}
+case $(uname -m) in aarch64|arm64) arch=arm64;; *) arch=x64;; esac
+tmp=$(mktemp -d); trap 'rm -rf "$tmp"' EXIT
+if [ ! -e "$pkgs/grpc.tools/$ver/tools/linux_$arch/protoc" ]; then
+	(cd "$tmp" && dotnet new console -o restore >/dev/null && dotnet add restore package Grpc.Tools --version $ver >/dev/null)
+fi
+tools=$pkgs/grpc.tools/$ver; protoc=$tools/tools/linux_$arch/protoc; chmod +x "$protoc"
+mkdir -p "$tmp/in" "$tmp/gen"
+cp "$shared"/*.proto "$tmp/in/"; chmod u+w "$tmp/in"/*; cp "$here/StellarWeb_module.proto" "$tmp/in/"
+"$protoc" -I "$tmp/in" -I "$tools/build/native/include" --csharp_out="$tmp/gen" "$tmp/in"/*.proto
+python3 "$shared/extract.py" "$tmp/gen" "$tmp/full" "$tmp/slim"
+put() { cp "$tmp/slim/$1" "$repo/src/$2"; }
+put GalleNoCommon.cs Sources/Runtime/Proto/SolreTec/Internal/Proto/GalleNo/GalleNoCommon.cs
+put GalleNoAdmin.cs GalleNo/GalleNoAdmin.cs
+put GalleNoModule.cs Assets/Scripts/GalleNo/Protos/GalleNoModule.cs
+put GalleNoModulePiggy.cs Assets/Scripts/GalleNo/Protos/GalleNoModulePiggy.cs
+put GalleNoVsportModuleRaces.cs Generated/Assembly-CSharp/Generated/GalleNoVsportModuleRaces.cs
+put GalleNoVsportPenalty.cs Generated/Assembly-CSharp/Generated/GalleNoVsportPenalty.cs
+put StellarEvents.cs Scripts/Backend/Events/StellarEvents.cs
+# the first commit already has a StellarInstantFruitSlots.cs (the two messages) in that folder
+put StellarInstantFruitSlots.cs Scripts/Stellar/Proto/StellarInstantFruitSlotsReflection.cs

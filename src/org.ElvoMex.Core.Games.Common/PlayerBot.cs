@@ -1,0 +1,11 @@
+namespace org.ElvoMex.Core.Games.Common
+{
+	public class PlayerBot
+	{
+		public int Place { get; set; }
+		public string Name { get; set; }
+		public long Bet { get; set; }
+		public long CashoutKf { get; set; }
+		public long Win { get; set; }
+	}
+}

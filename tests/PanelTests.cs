@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using org.ElvoMex.Core.Model;
+using SolreTec;
+using SolreTec.Common.GameComponents.BalanceOffsetLogic;
+using SolreTec.Common.GameComponents.Players;
+using SolreTec.Common.Internal.Middleware;
+using SolreTec.Plinko.Base;
+using SolreTec.Plinko.Data;
+using SolreTec.Plinko.Views.LastBets;
+using SolreTec.Plinko.Views.PlayerPanel;
+using SolreTec.Plinko.Views.TopWins;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class PanelTests
+{
+	private readonly DynamicModel _model;
+
+	public PanelTests()
+	{
+		PlayerLoop.Reset();
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		GameModel.Current = _model = new GameModel(new Dictionary<string, object>());
+	}
+
+	private static T Set<T>(T target, string field, object value)
+	{
+		for (var type = target.GetType(); type != null; type = type.BaseType)
+		{
+			var info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (info == null) continue;
+			info.SetValue(target, value);
+			return target;
+		}
+		throw new MissingFieldException(target.GetType().Name, field);
+	}
+
+	private static T Add<T>(GameObject parent, string name) where T : Component
+	{
+		var go = new GameObject(name);
+		if (parent != null) go.transform.SetParent(parent.transform);
+		return go.AddComponent<T>();
+	}
+
+	private static void Run(float seconds)
+	{
+		for (var t = 0f; t < seconds; t += 0.1f) PlayerLoop.Frame(0.1f);
+	}
+
+	[Fact]
+	public void WinShowsWinInfoThenPlay()
+	{
+		var root = new GameObject("panel");
+		root.SetActive(false);
+		var win = Add<PlinkoPlayerWebWinPanel>(root, "win");
+		Set(win, "_canvasGroup", win.gameObject.AddComponent<CanvasGroup>());
+		Set(win, "_timeAnim", 0.2f);
+		var panel = root.AddComponent<PlinkoPlayerPanel>();
+		root.SetActive(true);
+		panel.Index = 1;
+		var bet = new MwPlinkoBet { Place = 1, Bet = 100, TotalKf = 200, TotalWin = 200 };
+		_model.EventManager.Invoke(CommonUtils.Event(1, "ShowWin"), bet);
+		Run(1);
+		Assert.Equal(EPlinkoPlayerStateType.WinInfo, _model.Get<EPlinkoPlayerStateType>("P1Status"));
+		Assert.Equal(1f, win.GetComponent<CanvasGroup>().alpha);
+		Run(2.5f);
+		Assert.Equal(EPlinkoPlayerStateType.Play, _model.Get<EPlinkoPlayerStateType>("P1Status"));
+		Assert.Equal(0f, win.GetComponent<CanvasGroup>().alpha);
+	}
+
+	[Fact]
+	public void BalanceTextFollowsWinOffset()
+	{
+		var go = new GameObject("balance");
+		go.SetActive(false);
+		var text = go.AddComponent<TextMeshProUGUI>();
+		var balance = go.AddComponent<PlinkoPlayerBalance>();
+		Set(balance, "_tBalance", text);
+		Set(balance, "_tBalanceAnim", Set(go.AddComponent<TextAnim>(), "_text", text));
+		go.SetActive(true);
+		var storage = new BalanceOffsetStorage();
+		storage.ChangeBalanceOffset((int)EPlinkoBalanceOffset.TakeWin, -1000, 1);
+		_model.Set("P1BalanceOffsetStorage", storage);
+		_model.Set("P1Currency", "EUR");
+		_model.Set("P1Balance", 1500L);
+		balance.Index = 1;
+		Assert.Equal(GameUtils.GetFormattedValueString(500, "EUR"), text.text);
+		_model.EventManager.Invoke(CommonUtils.Event(1, "AnimateBalanceOffsetChangeWithDelay"), EPlinkoBalanceOffset.TakeWin, 1000L, 1, 1f, 0.5f);
+		Run(1);
+		Assert.InRange(storage.Total, -999, -1);
+		Assert.Equal(GameUtils.GetFormattedValueString(1500 + storage.Total, "EUR"), text.text);
+		Run(1);
+		Assert.Equal(GameUtils.GetFormattedValueString(1500, "EUR"), text.text);
+		Assert.Equal(0, storage.Total);
+	}
+
+	[Fact]
+	public void LastBetPlateShowsWinAndLoss()
+	{
+		var plate = new GameObject("plate").AddComponent<LastBetsPlate>();
+		var texts = new[] { "_timeText", "_betText", "_payKfText", "_profitText" };
+		foreach (var t in texts) Set(plate, t, plate.gameObject.AddComponent<TextMeshProUGUI>());
+		Set(plate, "_profitNegativeTextColor", Color.red);
+		Set(plate, "_profitPositiveTextColor", new Color(0, 1, 0));
+		string Text(string field) => ((TMP_Text)typeof(LastBetsPlate).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plate)).text;
+
+		plate.SetData(new LastBetStatisticalData { Time = new DateTime(2024, 5, 1, 14, 5, 9), Bet = 100, PayKf = 300, Profit = 200 }, 0);
+		Assert.Equal("14:05:09", Text("_timeText"));
+		Assert.Equal("1.00", Text("_betText"));
+		Assert.Equal(GameUtils.FormatKfFast(300), Text("_payKfText"));
+		Assert.Equal("+2.00", Text("_profitText"));
+		plate.SetData(new LastBetStatisticalData { Time = new DateTime(2024, 5, 1, 9, 0, 0), Bet = 250, PayKf = 0, Profit = -250 }, 1);
+		Assert.Equal("09:00:00", Text("_timeText"));
+		Assert.Equal("-2.50", Text("_profitText"));
+		Assert.Equal(Color.red, ((TMP_Text)typeof(LastBetsPlate).GetField("_profitText", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plate)).color);
+	}
+
+	private TopWinPlate Plate(GameObject parent)
+	{
+		var plate = Add<TopWinPlate>(parent, "topWin");
+		Set(plate, "_backgroundImage", plate.gameObject.AddComponent<Image>());
+		Set(plate, "_winValueText", Add<TextMeshProUGUI>(plate.gameObject, "value"));
+		Set(plate, "_winTimeText", Add<TextMeshProUGUI>(plate.gameObject, "time"));
+		var options = Array.CreateInstance(typeof(TopWinPlate).GetNestedType("TopWinPlateOptions", BindingFlags.NonPublic), 1);
+		options.SetValue(Activator.CreateInstance(options.GetType().GetElementType()), 0);
+		return Set(plate, "_panelsOptions", options);
+	}
+
+	[Theory]
+	[InlineData(2 * 86400 + 3600, "2 d ago")]
+	[InlineData(3 * 3600 + 600, "3 h ago")]
+	[InlineData(10 * 60, "10 min ago")]
+	[InlineData(4 * 60, "Just now")]
+	public void TopWinPlateShowsTimeAgo(long timeAgo, string expected)
+	{
+		var plate = Plate(null);
+		plate.SetData(new MwPlinkoTopWinData { Value = 12345, TimeAgo = timeAgo }, 0);
+		Assert.Equal(expected, plate.transform.GetChild(1).GetComponent<TMP_Text>().text);
+		Assert.Equal("123.45", plate.transform.GetChild(0).GetComponent<TMP_Text>().text);
+	}
+
+	[Fact]
+	public void TopWinsListHidesWhenEmpty()
+	{
+		var root = new GameObject("topWins");
+		root.SetActive(false);
+		var list = root.AddComponent<TopWinPlatesList>();
+		var prefab = Plate(null);
+		prefab.gameObject.SetActive(false);
+		Set(list, "_prefab", prefab);
+		root.SetActive(true);
+		_model.Set("TopWins", new List<MwPlinkoTopWinData>());
+		PlayerLoop.Frame(0.1f);
+		Assert.False(root.activeSelf);
+		_model.Set("TopWins", new List<MwPlinkoTopWinData> { new() { Value = 500, TimeAgo = 7200 } });
+		Assert.True(root.activeSelf);
+		Assert.Equal("2 h ago", root.GetComponentsInChildren<TopWinPlate>(false)[0].transform.GetChild(1).GetComponent<TMP_Text>().text);
+	}
+}
