@@ -66,7 +66,7 @@ public class PlinkoStartTests
 
 		var model = table.Model;
 		Assert.Equal(table.Server.BucketMultipliers.Select(m => (int)m), model.Get<int[]>("CupMults"));
-		Assert.Equal(table.Server.Bets.Select(b => (long)b), model.Get<long[]>("BetArray"));
+		Assert.Equal(table.Server.Bets.Select(b => (int)b), model.Get<int[]>("BetArray"));
 		Assert.Equal("EUR", model.GetString("Currency"));
 		Assert.True(model.GetBool("DeviceAvailable"));
 		for (int place = 1; place <= 8; place++)

@@ -20,7 +20,7 @@ namespace SolreTec
 			for (int place = 1; place <= model.GetInt("MaxPlayerCount"); place++)
 			{
 				string key = Field(place, "PlayBet");
-				if (!bets.Contains(model.GetLong(key)))
+				if (!bets.Contains((int)model.GetLong(key)))
 					model.Set(key, bets[0]);
 			}
 		}

@@ -41,6 +41,7 @@ namespace SolreTec.Server
 			var response = Ok();
 			response.PilotModuleState = CurrentPilotState();
 			response.Balances.AddRange(AllBalances());
+			response.LocalJackpots = Jackpots();
 			return response;
 		}
 
@@ -95,9 +96,9 @@ namespace SolreTec.Server
 			round.CrashAt = round.FlyStart + TimeSpan.FromSeconds(Math.Log(crash / 100.0) / Growth);
 			round.End = round.CrashAt + CrashTime;
 			// bots: CashoutKf holds each bot's target until the state shows whether it was reached
-			round.Bets = Enumerable.Range(0, random.Next(3, 8)).Select(i => new PPilotBet
+			round.Bets = BotNames.OrderBy(n => random.Next()).Take(random.Next(3, 8)).Select(name => new PPilotBet
 			{
-				Name = BotNames[random.Next(BotNames.Length)],
+				Name = name,
 				Bet = Bets[random.Next(Bets.Length)],
 				CashoutKf = (ulong)(110 + random.Next(0, 400)),
 			}).ToList();

@@ -83,7 +83,7 @@ namespace SolreTec.Base.Components.Models
 		// "PlayBet" → the biggest bet of "BetArray" not above it and covered by the balance (else the smallest bet).
 		public void CheckBetDegradation()
 		{
-			var bets = _model.Get<long[]>("BetArray");
+			var bets = _model.Get<int[]>("BetArray");
 			if (bets == null || bets.Length == 0)
 				return;
 			string key = CommonUtils.Field(_place, "PlayBet");

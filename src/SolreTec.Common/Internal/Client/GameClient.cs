@@ -70,7 +70,7 @@ namespace SolreTec.Common.Internal.Client
 					response = _converter.MwWebConverter.ToResponse(answer, request);
 					ResponseHandler?.Handle(response);
 					if (handleEvents)
-						foreach (var serverEvent in answer.Events)
+						foreach (var serverEvent in response.ServerEvents)
 							ResponseHandler?.Handle(_converter.MwWebConverter.EventToResponse(serverEvent));
 					if (response.Status != MwResponseGameStatus.Ok)
 						failure = new GameTcpException<MwResponseGameStatus>(response.Status, response.StatusDescription);

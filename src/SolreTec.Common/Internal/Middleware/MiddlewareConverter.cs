@@ -45,7 +45,7 @@ namespace SolreTec.Common.Internal.Middleware
 			if (response.PlinkoConfiguration != null)
 				result.GameInfo = new MwGameInfo
 				{
-					Bets = response.PlinkoConfiguration.Bets.Select(b => (long)b).ToArray(),
+					Bets = response.PlinkoConfiguration.Bets.Select(b => (int)b).ToArray(),
 					MaxWin = (long)response.PlinkoConfiguration.MaxWin,
 				};
 			return result;

@@ -36,7 +36,7 @@ namespace SolreTec.Common.Internal.Middleware
 
 	public class MwGameInfo
 	{
-		public long[] Bets { get; set; }
+		public int[] Bets { get; set; }
 		public long MaxWin { get; set; }
 
 		public override string ToString() => $"bets=[{string.Join(", ", Bets)}], maxWin={MaxWin}";
