@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using SolreTec;
 using SolreTec.Common;
 using SolreTec.Common.Device;
 using SolreTec.Common.Tools.Indexing;
@@ -16,7 +17,7 @@ namespace Host
 {
 	public static class Program
 	{
-		public const string Help = "type 1..8 + Enter = that place's button, p = turn the screen, q = quit";
+		public const string Help = "type 1..8 + Enter = that place's button, b1..b8 = that place's next bet, p = turn the screen, q = quit";
 
 		public static void Main(string[] args)
 		{
@@ -48,6 +49,14 @@ namespace Host
 			screen.Print(double.MaxValue);
 		}
 
+		// the cabinet's bet selector: the place's bet steps up through the game's bets, back to the smallest after the biggest
+		static void NextBet(org.ElvoMex.Core.Model.DynamicModel model, string key)
+		{
+			int[] bets = model.Get<int[]>("BetArray");
+			int next = bets.FirstOrDefault(b => b > model.GetLong(key));
+			model.Set(key, (long)(next > 0 ? next : bets[0]));
+		}
+
 		// the server stand-in in-process on the game's address, unless one already listens there
 		static void StartServer()
 		{
@@ -63,6 +72,8 @@ namespace Host
 				DeviceInput.Press(place, ECustomInputCode.Play, true);
 				DeviceInput.Press(place, ECustomInputCode.Play, false);
 			}
+			else if (cmd.StartsWith("b") && int.TryParse(cmd.Substring(1), out place))
+				NextBet(GameSettings.Current.Model, CommonUtils.Field(place, "PlayBet"));
 			else if (cmd == "p")
 				Screen.SetResolution(Screen.height, Screen.width, Screen.fullScreen);
 			else if (cmd == "q")

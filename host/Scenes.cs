@@ -33,8 +33,11 @@ namespace Host
 {
 	public static class Scenes
 	{
+		// the main state, the orientation and the places' errors (no view of the first commit shows "P{n}Error")
 		public static string PlinkoState() =>
-			GameSettings.Current?.Fsm?.CurrentName + (GameSettings.Current?.Model.GetBool("IsVerticalOrientation") == true ? " (portrait)" : "");
+			GameSettings.Current?.Fsm?.CurrentName + (GameSettings.Current?.Model.GetBool("IsVerticalOrientation") == true ? " (portrait)" : "") +
+			string.Concat(Enumerable.Range(1, 8).Select(n => GameSettings.Current?.Model.GetString(SolreTec.CommonUtils.Field(n, "Error")))
+				.Select((e, i) => string.IsNullOrEmpty(e) ? "" : $"  P{i + 1}: {e}"));
 
 		public static GameObject Plinko()
 		{

@@ -28,7 +28,7 @@ namespace SolreTec.Server
 		private readonly List<PTopWin> _topWins = new List<PTopWin>();
 		private readonly List<Jackpot> _jackpots = new List<Jackpot>
 		{
-			new Jackpot { Id = 1, Name = "Mini", Order = 1, MinBet = 10, Seed = 5000, BasisPoints = 50 },
+			new Jackpot { Id = 1, Name = "Mini", Order = 1, MinBet = 20, Seed = 5000, BasisPoints = 50 },
 			new Jackpot { Id = 2, Name = "Major", Order = 2, MinBet = 50, Seed = 20000, BasisPoints = 30 },
 			new Jackpot { Id = 3, Name = "Grand", Order = 3, MinBet = 100, Seed = 100000, BasisPoints = 20 },
 		};

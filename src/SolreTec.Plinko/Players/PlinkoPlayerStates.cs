@@ -17,6 +17,7 @@ namespace SolreTec.Plinko.Players
 		{
 			AddEnter(Enter);
 			Bind<ECustomInputCode, bool>("OnDeviceEvent", OnDeviceEvent);
+			Bind("OnPlayerBetRefresh", () => Model.EventManager.Invoke(CommonUtils.Event(PlayerIndex, "RefreshStatus")));
 		}
 
 		private void Enter()
