@@ -16,6 +16,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Host.Scenes;
 
 public class BoardTests
 {
@@ -24,28 +25,9 @@ public class BoardTests
 	private PlinkoPathfinder _pathfinder;
 	private GridCup[] _cups;
 
-	private static T Set<T>(T target, string field, object value)
-	{
-		for (Type type = target.GetType(); type != null; type = type.BaseType)
-			type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)?.SetValue(target, value);
-		return target;
-	}
-
-	private static GameObject Child(GameObject parent, string name)
-	{
-		var go = new GameObject(name, typeof(RectTransform));
-		go.transform.SetParent(parent?.transform, false);
-		return go;
-	}
-
-	private static object ResizeSettings(float step)
-	{
-		Type type = typeof(GridResizer).GetNestedType("GridResizeSettings", BindingFlags.NonPublic);
-		object settings = Activator.CreateInstance(type);
-		foreach (string name in new[] { "TopMargin", "NailDistanceX", "NailDistanceY", "CapDistanceX", "CapDistanceY" })
-			type.GetField(name).SetValue(settings, step);
-		return settings;
-	}
+	// a GridResizer.GridResizeSettings (a private type, made by Set from the field/value pairs)
+	private static object[] ResizeSettings(float step) =>
+		new object[] { "TopMargin", step, "NailDistanceX", step, "NailDistanceY", step, "CapDistanceX", step, "CapDistanceY", step };
 
 	// Prefabs (inactive, as assets are) and a board object with the resizer, pathfinder, ball controller and generator.
 	private void Build()
@@ -53,41 +35,33 @@ public class BoardTests
 		PlayerLoop.Reset();
 		_model = GameModel.Current = new GameModel(new Dictionary<string, object> { { "P1LastBets", new List<LastBetStatisticalData>() } });
 
-		var nailGo = Child(null, "nail");
-		nailGo.SetActive(false);
-		var nail = nailGo.AddComponent<GridNail>();
-		var anim = nailGo.AddComponent<AxAnim>();
-		Set(Set(Set(Set(Set(nail, "_hitImage", Child(nailGo, "hit").AddComponent<Image>()), "_hitAnim", anim), "_x2hitAnim", anim),
-			"_x2Effect", Child(nailGo, "x2")), "_x2Text", Child(nailGo, "x2Text"));
+		var nailGo = Obj("nail", null, false);
+		var nail = Add<GridNail>(nailGo);
+		var anim = Add<AxAnim>(nailGo);
+		Set(nail, "_hitImage", Add<Image>(Obj("hit", nailGo)), "_hitAnim", anim, "_x2hitAnim", anim, "_x2Effect", Obj("x2", nailGo), "_x2Text", Obj("x2Text", nailGo));
 
-		var cupGo = Child(null, "cup");
-		cupGo.SetActive(false);
-		var skin = Child(cupGo, "skin").AddComponent<CupImageSpriteSkinned>();
-		Set(Set(skin, "_image", skin.gameObject.AddComponent<Image>()), "_items", Enum.GetValues(typeof(ECupColor)).Cast<ECupColor>()
+		var cupGo = Obj("cup", null, false);
+		var skin = Add<CupImageSpriteSkinned>(Obj("skin", cupGo));
+		Set(skin, "_image", Add<Image>(skin.gameObject), "_items", Enum.GetValues(typeof(ECupColor)).Cast<ECupColor>()
 			.Select(color => new CupColorData<Sprite>(color, new Sprite { name = color.ToString() })).ToList());
-		Set(cupGo.AddComponent<GridCup>(), "_multiplierText", Child(cupGo, "text").AddComponent<TextMeshProUGUI>());
+		var cup = Add<GridCup>(cupGo);
+		Set(cup, "_multiplierText", Add<TextMeshProUGUI>(Obj("text", cupGo)));
 
-		var ballGo = Child(null, "ball");
-		ballGo.SetActive(false);
+		var ballGo = Obj("ball", null, false);
 		var move = new BallAnimationOptions { Duration = 0.1f, MidpointX_Normalized = 0.5f, MidpointY = 10 };
-		Set(Set(Set(Set(Set(Set(ballGo.AddComponent<PlinkoBall>(), "_ballRotation", Child(ballGo, "rotation").transform),
-			"_ballShineContainer", Child(ballGo, "shine").transform), "_ballShineScaleStages", new[] { Vector3.one, Vector3.one * 2 }),
-			"_shineScaleCurve", AnimationCurve.Linear(0, 0, 1, 1)), "_betTextPosAnim", AnimationCurve.Linear(0, 0, 1, 20)),
-			"_ballCurrentBetText", Child(ballGo, "text").AddComponent<TextMeshProUGUI>());
-		foreach (string field in new[] { "_downAnimationOptions", "_sideAnimationOptions" })
-			Set(ballGo.GetComponent<PlinkoBall>(), field, new[] { move });
-		Set(Set(ballGo.GetComponent<PlinkoBall>(), "_bounceAnimationOptions", move), "_startAnimationOptions", move);
+		var ball = Add<PlinkoBall>(ballGo);
+		Set(ball, "_ballRotation", Obj("rotation", ballGo).transform, "_ballShineContainer", Obj("shine", ballGo).transform,
+			"_ballShineScaleStages", new[] { Vector3.one, Vector3.one * 2 }, "_shineScaleCurve", AnimationCurve.Linear(0, 0, 1, 1),
+			"_betTextPosAnim", AnimationCurve.Linear(0, 0, 1, 20), "_ballCurrentBetText", Add<TextMeshProUGUI>(Obj("text", ballGo)),
+			"_downAnimationOptions", new[] { move }, "_sideAnimationOptions", new[] { move }, "_bounceAnimationOptions", move, "_startAnimationOptions", move);
 
-		_board = Child(null, "board");
-		_board.SetActive(false);
-		Set(Set(Set(_board.AddComponent<GridResizer>(), "_startRowNailsCount", 3), "_horizontalSettings", ResizeSettings(40)), "_verticalSettings", ResizeSettings(30));
-		_pathfinder = _board.AddComponent<PlinkoPathfinder>();
-		var controller = _board.AddComponent<GameBallController>();
-		Set(Set(Set(Set(controller, "_ballPrefab", ballGo.GetComponent<PlinkoBall>()), "_ballsParent", _board.transform),
-			"_pathfinder", _pathfinder), "_startBallPosition", Child(_board, "start").transform);
-		Set(Set(Set(Set(_board.AddComponent<NailsGeneratorTriangle>(), "_nailPrefab", nail), "_cupPrefab", cupGo.GetComponent<GridCup>()),
-			"_ballController", controller), "_pathfinder", _pathfinder);
-		_board.AddComponent<ScreenOrientationWatcher>();
+		_board = Obj("board", null, false);
+		Add<GridResizer>(_board, "_startRowNailsCount", 3, "_horizontalSettings", ResizeSettings(40), "_verticalSettings", ResizeSettings(30));
+		_pathfinder = Add<PlinkoPathfinder>(_board);
+		var controller = Add<GameBallController>(_board);
+		Set(controller, "_ballPrefab", ball, "_ballsParent", _board.transform, "_pathfinder", _pathfinder, "_startBallPosition", Obj("start", _board).transform);
+		Add<NailsGeneratorTriangle>(_board, "_nailPrefab", nail, "_cupPrefab", cup, "_ballController", controller, "_pathfinder", _pathfinder);
+		Add<ScreenOrientationWatcher>(_board);
 		_board.SetActive(true);
 		_cups = _board.GetComponentsInChildren<GridCup>(true);
 	}

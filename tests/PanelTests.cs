@@ -16,6 +16,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Host.Scenes;
 
 public class PanelTests
 {
@@ -28,25 +29,6 @@ public class PanelTests
 		GameModel.Current = _model = new GameModel(new Dictionary<string, object>());
 	}
 
-	private static T Set<T>(T target, string field, object value)
-	{
-		for (var type = target.GetType(); type != null; type = type.BaseType)
-		{
-			var info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (info == null) continue;
-			info.SetValue(target, value);
-			return target;
-		}
-		throw new MissingFieldException(target.GetType().Name, field);
-	}
-
-	private static T Add<T>(GameObject parent, string name) where T : Component
-	{
-		var go = new GameObject(name);
-		if (parent != null) go.transform.SetParent(parent.transform);
-		return go.AddComponent<T>();
-	}
-
 	private static void Run(float seconds)
 	{
 		for (var t = 0f; t < seconds; t += 0.1f) PlayerLoop.Frame(0.1f);
@@ -55,12 +37,10 @@ public class PanelTests
 	[Fact]
 	public void WinShowsWinInfoThenPlay()
 	{
-		var root = new GameObject("panel");
-		root.SetActive(false);
-		var win = Add<PlinkoPlayerWebWinPanel>(root, "win");
-		Set(win, "_canvasGroup", win.gameObject.AddComponent<CanvasGroup>());
-		Set(win, "_timeAnim", 0.2f);
-		var panel = root.AddComponent<PlinkoPlayerPanel>();
+		var root = Obj("panel", null, false);
+		var win = Add<PlinkoPlayerWebWinPanel>(Obj("win", root));
+		Set(win, "_canvasGroup", Add<CanvasGroup>(win.gameObject), "_timeAnim", 0.2f);
+		var panel = Add<PlinkoPlayerPanel>(root);
 		root.SetActive(true);
 		panel.Index = 1;
 		var bet = new MwPlinkoBet { Place = 1, Bet = 100, TotalKf = 200, TotalWin = 200 };
@@ -76,12 +56,10 @@ public class PanelTests
 	[Fact]
 	public void BalanceTextFollowsWinOffset()
 	{
-		var go = new GameObject("balance");
-		go.SetActive(false);
-		var text = go.AddComponent<TextMeshProUGUI>();
-		var balance = go.AddComponent<PlinkoPlayerBalance>();
-		Set(balance, "_tBalance", text);
-		Set(balance, "_tBalanceAnim", Set(go.AddComponent<TextAnim>(), "_text", text));
+		var go = Obj("balance", null, false);
+		var text = Add<TextMeshProUGUI>(go);
+		var balance = Add<PlinkoPlayerBalance>(go, "_tBalance", text);
+		Set(balance, "_tBalanceAnim", Add<TextAnim>(go, "_text", text));
 		go.SetActive(true);
 		var storage = new BalanceOffsetStorage();
 		storage.ChangeBalanceOffset((int)EPlinkoBalanceOffset.TakeWin, -1000, 1);
@@ -103,10 +81,8 @@ public class PanelTests
 	public void LastBetPlateShowsWinAndLoss()
 	{
 		var plate = new GameObject("plate").AddComponent<LastBetsPlate>();
-		var texts = new[] { "_timeText", "_betText", "_payKfText", "_profitText" };
-		foreach (var t in texts) Set(plate, t, plate.gameObject.AddComponent<TextMeshProUGUI>());
-		Set(plate, "_profitNegativeTextColor", Color.red);
-		Set(plate, "_profitPositiveTextColor", new Color(0, 1, 0));
+		foreach (var t in new[] { "_timeText", "_betText", "_payKfText", "_profitText" }) Set(plate, t, Add<TextMeshProUGUI>(plate.gameObject));
+		Set(plate, "_profitNegativeTextColor", Color.red, "_profitPositiveTextColor", new Color(0, 1, 0));
 		string Text(string field) => ((TMP_Text)typeof(LastBetsPlate).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plate)).text;
 
 		plate.SetData(new LastBetStatisticalData { Time = new DateTime(2024, 5, 1, 14, 5, 9), Bet = 100, PayKf = 300, Profit = 200 }, 0);
@@ -120,15 +96,12 @@ public class PanelTests
 		Assert.Equal(Color.red, ((TMP_Text)typeof(LastBetsPlate).GetField("_profitText", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plate)).color);
 	}
 
-	private TopWinPlate Plate(GameObject parent)
+	// one default TopWinPlateOptions (a private type: object[] items are made as the field's element type)
+	private static TopWinPlate Plate()
 	{
-		var plate = Add<TopWinPlate>(parent, "topWin");
-		Set(plate, "_backgroundImage", plate.gameObject.AddComponent<Image>());
-		Set(plate, "_winValueText", Add<TextMeshProUGUI>(plate.gameObject, "value"));
-		Set(plate, "_winTimeText", Add<TextMeshProUGUI>(plate.gameObject, "time"));
-		var options = Array.CreateInstance(typeof(TopWinPlate).GetNestedType("TopWinPlateOptions", BindingFlags.NonPublic), 1);
-		options.SetValue(Activator.CreateInstance(options.GetType().GetElementType()), 0);
-		return Set(plate, "_panelsOptions", options);
+		var plate = Add<TopWinPlate>(Obj("topWin", null));
+		return (TopWinPlate)Set(plate, "_backgroundImage", Add<Image>(plate.gameObject), "_winValueText", Text("value", plate.gameObject),
+			"_winTimeText", Text("time", plate.gameObject), "_panelsOptions", new object[] { new object[0] });
 	}
 
 	[Theory]
@@ -138,7 +111,7 @@ public class PanelTests
 	[InlineData(4 * 60, "Just now")]
 	public void TopWinPlateShowsTimeAgo(long timeAgo, string expected)
 	{
-		var plate = Plate(null);
+		var plate = Plate();
 		plate.SetData(new MwPlinkoTopWinData { Value = 12345, TimeAgo = timeAgo }, 0);
 		Assert.Equal(expected, plate.transform.GetChild(1).GetComponent<TMP_Text>().text);
 		Assert.Equal("123.45", plate.transform.GetChild(0).GetComponent<TMP_Text>().text);
@@ -147,10 +120,9 @@ public class PanelTests
 	[Fact]
 	public void TopWinsListHidesWhenEmpty()
 	{
-		var root = new GameObject("topWins");
-		root.SetActive(false);
-		var list = root.AddComponent<TopWinPlatesList>();
-		var prefab = Plate(null);
+		var root = Obj("topWins", null, false);
+		var list = Add<TopWinPlatesList>(root);
+		var prefab = Plate();
 		prefab.gameObject.SetActive(false);
 		Set(list, "_prefab", prefab);
 		root.SetActive(true);

@@ -22,29 +22,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using ZalmeNo.Internal.Proto.Stellar;
+using static Host.Scenes;
 
 public class RocketTests
 {
 	public RocketTests() => PlayerLoop.Reset();
-
-	private static T Set<T>(T target, string field, object value)
-	{
-		for (var type = target.GetType(); type != null; type = type.BaseType)
-		{
-			var info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (info == null) continue;
-			info.SetValue(target, value);
-			return target;
-		}
-		throw new MissingFieldException(target.GetType().Name, field);
-	}
-
-	private static T Add<T>(GameObject parent, string name) where T : Component
-	{
-		var go = new GameObject(name);
-		if (parent != null) go.transform.SetParent(parent.transform);
-		return go.AddComponent<T>();
-	}
 
 	[Fact]
 	public void StartPollsRoundsIntoTheModel()
@@ -113,17 +95,14 @@ public class RocketTests
 			new ComponentElements { Type = ComponentType.Wings, Sprites = new List<Sprite> { S("wings0"), S("wings1") } },
 		});
 		var root = new GameObject("rocket");
-		var images = Enumerable.Range(0, 3).Select(i => Add<Image>(root, "image" + i)).ToArray();
-		var skin = root.AddComponent<RocketSkinBuilder>();
-		Set(skin, "_skinComponentsData", data);
-		Set(skin, "_defaultSkinIndeces", 0);
-		Set(skin, "_requiredElements", new List<ComponentType> { ComponentType.Nose });
-		Set(skin, "_rocketElements", new List<RocketElements>
-		{
-			new RocketElements { Type = ComponentType.Body, Images = new[] { images[0] } },
-			new RocketElements { Type = ComponentType.Nose, Images = new[] { images[1] } },
-			new RocketElements { Type = ComponentType.Wings, Images = new[] { images[2] } },
-		});
+		var images = Enumerable.Range(0, 3).Select(i => Add<Image>(Obj("image" + i, root))).ToArray();
+		var skin = Add<RocketSkinBuilder>(root, "_skinComponentsData", data, "_defaultSkinIndeces", 0,
+			"_requiredElements", new List<ComponentType> { ComponentType.Nose }, "_rocketElements", new List<RocketElements>
+			{
+				new RocketElements { Type = ComponentType.Body, Images = new[] { images[0] } },
+				new RocketElements { Type = ComponentType.Nose, Images = new[] { images[1] } },
+				new RocketElements { Type = ComponentType.Wings, Images = new[] { images[2] } },
+			});
 		skin.Initialize();
 		Assert.Equal(2, data.CountComponentsByElement((int)ComponentType.Wings));
 
@@ -150,18 +129,13 @@ public class RocketTests
 			{ "ActivePlayerIndexes", new List<int> { 1, 2, 3 } },
 			{ "P1PlayBet", 10L }, { "P2PlayBet", 50L }, { "P3PlayBet", 100L },
 		});
-		var root = new GameObject("screen");
-		root.SetActive(false);
-		var prefab = Add<JpMinBetPlayerItem>(null, "item");
-		Set(prefab, "_goIcon", Add<Image>(prefab.gameObject, "icon").gameObject);
-		Set(prefab, "_icon", Add<Image>(prefab.gameObject, "image"));
-		var colors = ScriptableObject.CreateInstance<PlayerColorSpriteCollection>();
-		Set(colors, "_sprites", new[] { new Sprite { name = "p1" }, new Sprite { name = "p2" }, new Sprite { name = "p3" } });
-		Set(prefab, "_iconCollection", colors);
-		var panel = Add<JpMinBetPlayerPanel>(root, "panel");
-		Set(panel, "_prefab", prefab);
-		Set(panel, "_text", Add<TextMeshProUGUI>(panel.gameObject, "text"));
-		Set(root.AddComponent<JpMinBetBinder>(), "_panel", panel);
+		var root = Obj("screen", null, false);
+		var prefab = Add<JpMinBetPlayerItem>(Obj("item", null));
+		var colors = Set(ScriptableObject.CreateInstance<PlayerColorSpriteCollection>(), "_sprites", new[] { new Sprite { name = "p1" }, new Sprite { name = "p2" }, new Sprite { name = "p3" } });
+		Set(prefab, "_goIcon", Add<Image>(Obj("icon", prefab.gameObject)).gameObject, "_icon", Add<Image>(Obj("image", prefab.gameObject)), "_iconCollection", colors);
+		var panel = Add<JpMinBetPlayerPanel>(Obj("panel", root), "_prefab", prefab);
+		Set(panel, "_text", Text("text", panel.gameObject));
+		Add<JpMinBetBinder>(root, "_panel", panel);
 		root.SetActive(true);
 		PlayerLoop.Frame(0.1f);
 		Assert.False(panel.gameObject.activeSelf);
@@ -213,8 +187,7 @@ public class RocketTests
 	public void TransformCopierFollowsWithCappedScale()
 	{
 		var target = new GameObject("target").transform;
-		var copier = Add<TransformCopier>(null, "copier");
-		Set(copier, "_target", target);
+		var copier = Add<TransformCopier>(new GameObject("copier"), "_target", target);
 		target.position = new Vector3(3, 4, 0);
 		target.localScale = new Vector3(2, 0.5f, 1);
 		PlayerLoop.Frame(0.1f);
