@@ -9,6 +9,7 @@ using SolreTec.Common;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Common.Internal.Middleware;
 using SolreTec.Internal.Proto.GalleNo;
+using SolreTec.Plinko.Base;
 using SolreTec.Plinko.Internal;
 using SolreTec.Plinko.MainFSM;
 using SolreTec.Server;
@@ -139,6 +140,7 @@ public class PlinkoStartTests
 		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Disconnect"));
 		Assert.False(table.Model.GetBool("DeviceAvailable"));
 		Assert.False(table.Game.Client.IsConnected);
+		Assert.Equal(EPlinkoPlayerStateType.Empty, table.Model.Get<EPlinkoPlayerStateType>("P3Status"));
 
 		var states = new List<string>();
 		table.Server.Start(table.Server.Url);
@@ -149,5 +151,6 @@ public class PlinkoStartTests
 		}));
 		Assert.Contains("Init", states);
 		Assert.True(table.Model.GetBool("DeviceAvailable"));
+		Assert.True(table.RunUntil(() => table.Model.Get<EPlinkoPlayerStateType>("P3Status") == EPlinkoPlayerStateType.Play));
 	}
 }

@@ -5,6 +5,7 @@ using SolreTec.Common;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Common.Internal.Middleware;
+using SolreTec.Plinko.Base;
 using SolreTec.Plinko._SRC.Internal;
 
 namespace SolreTec.Plinko.Players
@@ -19,7 +20,7 @@ namespace SolreTec.Plinko.Players
 			Cash = new PlayerCash(model, playerIndex);
 			Stats = new PlayerStats(model, playerIndex);
 			BetControl = new PlayerBetControl(model, playerIndex);
-			Bind("OnDisconnect", BackToPlay);
+			Bind("OnDisconnect", OnDisconnect);
 		}
 
 		public int PlayerIndex { get; }
@@ -35,9 +36,11 @@ namespace SolreTec.Plinko.Players
 		// The request part that brings this place's balance back with the answer.
 		protected MwRequest GetBalanceRequest() => new MwRequest { Place = PlayerIndex };
 
-		// A lost connection ends what the place was waiting for (answers of disposed requests never come).
-		private void BackToPlay()
+		// A lost connection turns the place off (Status Empty until the game is ready again) and ends what it was
+		// waiting for (answers of disposed requests never come).
+		private void OnDisconnect()
 		{
+			Model.Set(Field("Status"), EPlinkoPlayerStateType.Empty);
 			if (StateName != "Play")
 				Parent.Change("Play");
 		}

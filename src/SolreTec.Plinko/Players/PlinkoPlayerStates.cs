@@ -15,15 +15,16 @@ namespace SolreTec.Plinko.Players
 
 		public SPPlinkoPlay(int playerIndex, DynamicModel model) : base(playerIndex, model)
 		{
-			AddEnter(Enter);
 			Bind<ECustomInputCode, bool>("OnDeviceEvent", OnDeviceEvent);
-			Bind("OnPlayerBetRefresh", () => Model.EventManager.Invoke(CommonUtils.Event(PlayerIndex, "RefreshStatus")));
+			Bind("OnPlayerBetRefresh", TurnOn);
 		}
 
-		private void Enter()
+		// The game is ready (again): the place's panel leaves Empty for Play.
+		private void TurnOn()
 		{
 			if (Model.Get(Field("Status"), EPlinkoPlayerStateType.Empty) == EPlinkoPlayerStateType.Empty)
 				Model.Set(Field("Status"), EPlinkoPlayerStateType.Play);
+			Model.EventManager.Invoke(CommonUtils.Event(PlayerIndex, "RefreshStatus"));
 		}
 
 		protected override void OnDeviceEvent(ECustomInputCode code, bool pressed)
