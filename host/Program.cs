@@ -10,6 +10,8 @@ using SolreTec;
 using SolreTec.Common;
 using SolreTec.Common.Device;
 using SolreTec.Common.Tools.Indexing;
+using SolreTec.Plinko.Views.Balls;
+using SolreTec.Plinko.Views.GridObjects;
 using TMPro;
 using UnityEngine;
 
@@ -120,11 +122,14 @@ namespace Host
 		public static Dictionary<string, string> Read()
 		{
 			var texts = new List<(string group, string name, string text)>();
+			_grid = PlayerLoop.Roots.SelectMany(r => r.GetComponentsInChildren<AGridObject>(false)).ToList();
 			foreach (GameObject root in PlayerLoop.Roots)
 				Walk(root, root.name, 0, texts);
 			return texts.GroupBy(t => t.group).ToDictionary(g => g.Key, g => string.Join("  ",
 				g.Select((t, i) => i > 0 && g.ElementAt(i - 1).name == t.name ? t.text : $"{t.name}: {t.text}")));
 		}
+
+		static List<AGridObject> _grid;
 
 		static void Walk(GameObject go, string group, int depth, List<(string, string, string)> texts)
 		{
@@ -134,6 +139,8 @@ namespace Host
 				group = go.name;
 			if (go.GetComponents<IIndexed>().FirstOrDefault(i => i.Index > 0) is IIndexed indexed)
 				group = $"P{indexed.Index}";
+			if (go.GetComponent<PlinkoBall>() && _grid.Count > 0) // where a ball is: the nail or cup nearest to it
+				texts.Add((group, "At", _grid.OrderBy(g => (g.transform.position - go.transform.position).sqrMagnitude).First().name));
 			if (go.GetComponent<TMP_Text>() is TMP_Text t && t.enabled && t.alpha > 0 && !string.IsNullOrEmpty(t.text))
 				texts.Add((group, go.name, t.text));
 			for (int i = 0; i < go.transform.childCount; i++)
