@@ -103,7 +103,7 @@ namespace Host
 			string icons = string.Join(" ", Enumerable.Range(0, Math.Min(places.Count, _minBetItems.childCount))
 				.Where(i => _minBetItems.GetChild(i).gameObject.activeInHierarchy)
 				.Select(i => $"P{places[i]}{(_minBetItems.GetChild(i).GetChild(0).gameObject.activeSelf ? "+" : "-")}"));
-			return $"{GameSettings.Current.Fsm.CurrentName}  round {state.UniqueId} {state.Status} x{state.KfValue / 100.0:0.00}  history {string.Join(" ", model.Get("History", new List<long>()).TakeLast(5).Select(h => $"{h / 100.0:0.00}"))}{(icons == "" ? "" : "  min-bet icons: " + icons)}";
+			return $"{GameSettings.Current.Fsm.CurrentName}  round {state.UniqueId} {state.Status} x{state.KfValue / 100.0:0.00}  history {string.Join(" ", model.Get("History", new List<long>()).Take(5).Select(h => $"{h / 100.0:0.00}"))}{(icons == "" ? "" : "  min-bet icons: " + icons)}";
 		}
 
 		static Transform _minBetItems;

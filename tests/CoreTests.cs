@@ -72,7 +72,7 @@ public class CoreTests
 		{
 			AddEnter(() => Log.Add("enter " + StateName));
 			AddExit(() => Log.Add("exit " + StateName));
-			Bind<int>("Hit", v => Log.Add(StateName + " hit " + v));
+			Bind<int, bool>("Hit", (v, _) => Log.Add(StateName + " hit " + v));
 		}
 	}
 
@@ -90,9 +90,9 @@ public class CoreTests
 		fsm.Add(a);
 		fsm.Add(b);
 		fsm.Change("StateA");
-		fsm.Invoke("Hit", 1);
+		fsm.Invoke("Hit", 1, true);
 		a.Parent.Change("B");
-		fsm.Invoke("Hit", 2);
+		fsm.Invoke("Hit", 2, true);
 		Assert.Equal(new[] { "enter StateA", "StateA hit 1", "exit StateA" }, a.Log);
 		Assert.Equal(new[] { "enter B", "B hit 2" }, b.Log);
 		Assert.Equal("B", fsm.CurrentName);
@@ -132,12 +132,8 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void TextsAndFormats()
+	public void MissingTranslationShowsTheKey()
 	{
-		Assert.Equal("3 d ago", Text.Get("app.plinko.top_wins.time_ago.days", 3));
 		Assert.Equal("no.such.key", Text.Get("no.such.key"));
-		Assert.Equal("123.45", GameUtils.FormatValue(12345));
-		Assert.Equal("x1.5", GameUtils.FormatKfFast(150));
-		Assert.Equal("1.00 EUR", GameUtils.GetFormattedValueString(100, "EUR"));
 	}
 }

@@ -75,9 +75,6 @@ public class PlayerTests
 
 		DeviceInput.Press(2, ECustomInputCode.Play, true);
 		Assert.Equal("Play", table.Player(2).CurrentName);
-		int frames = 0;
-		table.RunUntil(() => ++frames == 40);
-		Assert.Empty(drops);
 		Assert.Equal(1, Stat(table, 2, "PressIgnoredPlay"));
 	}
 

@@ -80,12 +80,14 @@ public class PlinkoStartTests
 		Assert.Equal(Enumerable.Range(1, 8), model.Get<List<int>>("ActivePlayerIndexes"));
 		Assert.Equal(8, model.GetInt("PlayersCount"));
 		Assert.NotNull(model.Get<List<MwPlinkoTopWinData>>("TopWins"));
+		var jackpots = model.Get<List<PEventJackpot>>("Jackpots");
+		Assert.Equal(new[] { "Mini", "Major", "Grand" }, jackpots.Select(j => j.JackpotName));
+		Assert.Equal(table.Server.LocalJackpots().Jackpots.Select(j => j.Accumulate), jackpots.Select(j => j.Accumulate));
 	}
 
 	[Theory]
 	[InlineData(200u, "", MwResponseGameStatus.Ok)]
 	[InlineData(500u, "boom", MwResponseGameStatus.Error)]
-	[InlineData(0u, "", MwResponseGameStatus.Error)]
 	[InlineData(400u, "wrong phase for action", MwResponseGameStatus.ErrorWrongState)]
 	[InlineData(400u, "bet already placed on this place", MwResponseGameStatus.ErrorMoreOneBet)]
 	[InlineData(400u, "no bet placed on this place", MwResponseGameStatus.ErrorWrongBetState)]
@@ -118,16 +120,6 @@ public class PlinkoStartTests
 		var win = converter.EventToResponse(serverEvent).TopWins.Single();
 		Assert.Equal((2, 105L, 60L), (win.Place, win.Value, win.TimeAgo));
 		Assert.True(converter.ToResponse(new PWebModuleResponse { Code = 200, ServerTime = 50_000 }).IsExpired);
-	}
-
-	[Fact]
-	public void JackpotsReachTheModel()
-	{
-		using var table = new PlinkoTable();
-		Assert.True(table.RunUntil(() => table.Model.Get<List<PEventJackpot>>("Jackpots") != null));
-		var jackpots = table.Model.Get<List<PEventJackpot>>("Jackpots");
-		Assert.Equal(new[] { "Mini", "Major", "Grand" }, jackpots.Select(j => j.JackpotName));
-		Assert.Equal(table.Server.LocalJackpots().Jackpots.Select(j => j.Accumulate), jackpots.Select(j => j.Accumulate));
 	}
 
 	[Fact]

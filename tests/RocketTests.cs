@@ -63,6 +63,8 @@ public class RocketTests
 		Assert.NotEmpty(bets);
 		Assert.Equal(bets.Select(b => b.Name), model.Get<List<PlayerBot>>("BotsLocal").Select(b => b.Name));
 		Assert.Equal(Enumerable.Range(1, 8), model.Get<List<int>>("ActivePlayerIndexes"));
+		Assert.Equal(server.Bets.Select(b => (int)b), model.Get<int[]>("BetArray"));
+		Assert.Equal(10L, model.GetLong("P8PlayBet"));
 		Assert.IsType<RocketGameClientRequester>(model.Get<object>("RocketGameClient"));
 	}
 

@@ -9,19 +9,18 @@ namespace SolreTec
 {
 	public static partial class CommonUtils
 	{
-		// "BetArray", "MaxWin", and every place's "PlayBet" that is unset or not in the bets list → the smallest bet.
+		// "BetArray" and every place's "PlayBet" that is unset or not in the bets list → the smallest bet.
 		public static void ApplyInfo(DynamicModel model, MwGameInfo info)
 		{
 			if (info.Bets == null || info.Bets.Length == 0)
 				return;
 			var bets = info.Bets.OrderBy(b => b).ToArray();
 			model.Set("BetArray", bets);
-			model.Set("MaxWin", info.MaxWin);
 			for (int place = 1; place <= model.GetInt("MaxPlayerCount"); place++)
 			{
 				string key = Field(place, "PlayBet");
 				if (!bets.Contains((int)model.GetLong(key)))
-					model.Set(key, bets[0]);
+					model.Set(key, (long)bets[0]);
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace SolreTec.Server
 		private HttpListener _listener;
 
 		public string Url { get; private set; }
-		public string Currency { get; set; } = "EUR";
+		public const string Currency = "EUR";
 		public Func<DateTime> Clock { get; set; } = () => DateTime.UtcNow;
 
 		public GameServer() : this(Environment.TickCount) { }
@@ -33,13 +33,14 @@ namespace SolreTec.Server
 				_balances[i] = StartBalance;
 		}
 
+		// the address of the game's setting on a free port (for tests)
 		public static string FreeUrl()
 		{
 			var probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
 			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 			probe.Stop();
-			return $"http://127.0.0.1:{port}/";
+			return new UriBuilder(SolreTec.Common.Internal.Client.ServerSettings.Url) { Port = port }.Uri.ToString();
 		}
 
 		public void Start(string url)

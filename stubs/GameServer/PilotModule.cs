@@ -29,11 +29,6 @@ namespace SolreTec.Server
 		private readonly List<ulong> _history = new List<ulong>();
 		private Round _round;
 
-		public PModulePilotState PilotState()
-		{
-			lock (_lock) return CurrentPilotState();
-		}
-
 		private PWebModuleResponse Pilot(PWebModuleRequest request)
 		{
 			if (request.Method != "state")
@@ -42,6 +37,7 @@ namespace SolreTec.Server
 			response.PilotModuleState = CurrentPilotState();
 			response.Balances.AddRange(AllBalances());
 			response.LocalJackpots = Jackpots();
+			response.PlinkoConfiguration = Configuration();
 			return response;
 		}
 

@@ -48,11 +48,6 @@ namespace SolreTec.Server
 			lock (_lock) _balances[place - 1] = cents;
 		}
 
-		public IReadOnlyList<PTopWin> TopWins()
-		{
-			lock (_lock) return _topWins.Select(w => w.Clone()).ToList();
-		}
-
 		public PLocalJackpots LocalJackpots()
 		{
 			lock (_lock) return Jackpots();
@@ -72,8 +67,7 @@ namespace SolreTec.Server
 		private PWebModuleResponse PlinkoInit(PWebModuleRequest request)
 		{
 			var response = WithSnapshot(Ok());
-			response.PlinkoConfiguration = new PModulePlinkoConfiguration { MaxWin = Bets.Max() * BucketMultipliers.Max() / 100 };
-			response.PlinkoConfiguration.Bets.AddRange(Bets);
+			response.PlinkoConfiguration = Configuration();
 			response.PlinkoModuleState = new PModulePlinkoState { Place = request.Place };
 			response.PlinkoModuleState.BucketMultipliers.AddRange(BucketMultipliers);
 			return response;
@@ -100,7 +94,7 @@ namespace SolreTec.Server
 			_balances[place - 1] += pay - bet;
 			foreach (var jackpot in _jackpots.Where(j => bet >= j.MinBet))
 				jackpot.Collected += bet * jackpot.BasisPoints;
-			if (pay > 0)
+			if (pay > bet)
 				AddTopWin(place, pay);
 
 			var drop = new PPlinkoDropResult { Win = win, TotalWin = totalWin, TotalPay = (ulong)pay, BucketIndex = bucket };
@@ -115,6 +109,14 @@ namespace SolreTec.Server
 			response.Balances.Add(new PPlaceBalance { Place = (uint)place, Balance = _balances[place - 1] });
 			response.Events.Add(Snapshot());
 			return response;
+		}
+
+		// the bets list (cents) and the biggest possible pay, for both modules
+		private PModulePlinkoConfiguration Configuration()
+		{
+			var result = new PModulePlinkoConfiguration { MaxWin = Bets.Max() * BucketMultipliers.Max() / 100 };
+			result.Bets.AddRange(Bets);
+			return result;
 		}
 
 		private void AddTopWin(int place, long pay)

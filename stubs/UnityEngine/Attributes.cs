@@ -6,9 +6,6 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute { }
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
 	public abstract class PropertyAttribute : Attribute { }
 
 	[AttributeUsage(AttributeTargets.Field | AttributeTargets.Class | AttributeTargets.Struct, AllowMultiple = true)]
@@ -26,13 +23,6 @@ namespace UnityEngine
 		public HeaderAttribute(string header) { this.header = header; }
 	}
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TooltipAttribute : PropertyAttribute
-	{
-		public readonly string tooltip;
-		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
-	}
-
 	public sealed class ExecuteInEditMode : Attribute { }
 
 	public sealed class ExecuteAlways : Attribute { }
@@ -42,16 +32,14 @@ namespace UnityEngine
 	{
 		public string menuName { get; set; }
 		public string fileName { get; set; }
-		public int order { get; set; }
 	}
 
 	// Honoured by GameObject.AddComponent: missing required components are added first.
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
-		public Type m_Type0, m_Type1, m_Type2;
+		public Type m_Type0;
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-		public RequireComponent(Type requiredComponent, Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
 	}
 }
 

@@ -32,19 +32,11 @@ namespace UnityEngine
 			if (Alive(obj)) PlayerLoop._pendingDestroy.Add(obj);
 		}
 
-		public static void DestroyImmediate(Object obj)
-		{
-			if (Alive(obj)) obj.DestroyNow();
-		}
-
 		internal virtual void DestroyNow() => _destroyed = true;
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, true);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false);
-		public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object =>
-			(T)Clone(original, parent, instantiateInWorldSpace);
+		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent);
 
-		static Object Clone(Object original, Transform parent, bool worldSpace)
+		static Object Clone(Object original, Transform parent)
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -63,13 +55,12 @@ namespace UnityEngine
 				if (pair.Key is Component from) Serializer.CopyFields(from, pair.Value, map);
 			root.name = src.name + "(Clone)";
 			Transform t = root.transform, st = src.transform;
-			if (parent != null && !worldSpace)
+			if (parent != null)
 				t.SetParentRaw(parent);
 			else
 			{
 				t.position = st.position;
 				t.rotation = st.rotation;
-				if (parent != null) t.SetParent(parent, true);
 			}
 			root.Refresh();
 			return (Object)map[original];
@@ -81,7 +72,6 @@ namespace UnityEngine
 		internal readonly List<Component> _components = new List<Component>();
 		internal bool _activeSelf = true;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, null) { }
 
 		public GameObject(string name, params Type[] components)
@@ -95,7 +85,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; private set; }
-		public GameObject gameObject => this;
 		public bool activeSelf => _activeSelf;
 		public bool activeInHierarchy => _activeSelf && !_destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -118,8 +107,7 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type req in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-					if (req != null && GetComponent(req) == null) AddComponent(req);
+				if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
 			Component c = AddRaw(type);
 			c.Sync();
 			return c;
@@ -213,7 +201,6 @@ namespace UnityEngine
 		internal virtual bool EnabledFlag => true;
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public T[] GetComponents<T>() => gameObject.GetComponents<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) => gameObject.GetComponentsInChildren(includeInactive, result);
 
@@ -297,7 +284,7 @@ namespace UnityEngine
 	// A blank placeholder: no texture; rect gives the native size used by Image.SetNativeSize.
 	public class Sprite : Object
 	{
-		public Rect rect { get; set; }
+		public Rect rect { get; }
 	}
 
 	public sealed class CanvasGroup : Behaviour
@@ -306,12 +293,7 @@ namespace UnityEngine
 		public float alpha { get => m_Alpha; set => m_Alpha = value; }
 	}
 
-	public sealed class ParticleSystem : Component
-	{
-		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
-	}
+	public sealed class ParticleSystem : Component { }
 
 	// Finds Unity messages (Awake, Start, Update, ...) by name: most-derived declaration, any visibility.
 	static class Messages

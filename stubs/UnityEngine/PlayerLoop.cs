@@ -56,20 +56,10 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
-		public static float time { get; private set; }
-		public static float unscaledTime { get; private set; }
-		public static int frameCount { get; private set; }
 
-		internal static void Advance(float dt)
-		{
-			deltaTime = unscaledDeltaTime = dt;
-			time += dt;
-			unscaledTime += dt;
-			frameCount++;
-		}
+		internal static void Advance(float dt) => deltaTime = dt;
 
-		internal static void Reset() => deltaTime = unscaledDeltaTime = time = unscaledTime = frameCount = 0;
+		internal static void Reset() => deltaTime = 0;
 	}
 
 	public static class Screen

@@ -1,10 +1,9 @@
 // Stand-in for Unity's Transform and RectTransform: parent chain, local/world position, rotation and scale.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		[SerializeField] Vector3 m_LocalPosition;
 		[SerializeField] Quaternion m_LocalRotation = Quaternion.identity;
@@ -12,15 +11,12 @@ namespace UnityEngine
 		Transform _parent;
 		internal List<Transform> _children = new List<Transform>();
 
-		public Transform parent { get => _parent; set => SetParent(value); }
+		public Transform parent => _parent;
 		public int childCount => _children.Count;
 		public Transform GetChild(int index) => _children[index];
-		public IEnumerator GetEnumerator() => _children.ToArray().GetEnumerator();
 
 		public Vector3 localPosition { get => m_LocalPosition; set => m_LocalPosition = value; }
-		public Quaternion localRotation { get => m_LocalRotation; set => m_LocalRotation = value; }
 		public Vector3 localScale { get => m_LocalScale; set => m_LocalScale = value; }
-		public Vector3 localEulerAngles { get => m_LocalRotation.eulerAngles; set => m_LocalRotation = Quaternion.Euler(value); }
 
 		public Vector3 position
 		{
@@ -34,8 +30,7 @@ namespace UnityEngine
 			set => m_LocalRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value;
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 lossyScale => _parent == null ? m_LocalScale : Vector3.Scale(_parent.lossyScale, m_LocalScale);
+		public Vector3 eulerAngles => rotation.eulerAngles;
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
@@ -58,19 +53,10 @@ namespace UnityEngine
 			this.rotation = rotation;
 		}
 
-		public void SetParent(Transform parent) => SetParent(parent, true);
-
+		// Only worldPositionStays = false is modelled: the local position, rotation and scale are kept.
 		public void SetParent(Transform parent, bool worldPositionStays)
 		{
-			Vector3 pos = position, scale = lossyScale;
-			Quaternion rot = rotation;
 			SetParentRaw(parent);
-			if (worldPositionStays)
-			{
-				position = pos;
-				rotation = rot;
-				m_LocalScale = Divide(scale, parent == null ? Vector3.one : parent.lossyScale);
-			}
 			gameObject.Refresh();
 		}
 

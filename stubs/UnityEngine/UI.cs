@@ -54,15 +54,6 @@ namespace Coffee.UIExtensions
 {
 	public class UIParticle : MaskableGraphic
 	{
-		public bool isPlaying { get; private set; }
-		public int playCount { get; private set; }
-
-		public void Play()
-		{
-			isPlaying = true;
-			playCount++;
-		}
-
-		public void Stop() => isPlaying = false;
+		public void Play() { } // the particles are drawn by the renderer, which the stand-in has not: nothing to run
 	}
 }

@@ -13,23 +13,13 @@ namespace SolreTec.RocketGame.MainFSM
 {
 	public class RocketGameMain : GameMain
 	{
-		// The cabinet's Rocket bets (cents); every place starts on the smallest.
-		private static readonly int[] Bets = { 10, 20, 50, 100, 200, 500, 1000 };
-
 		protected override PModule Module => PModule.PGamesPilot;
 
-		protected override DynamicModel CreateModel()
+		protected override DynamicModel CreateModel() => new GameModel(new()
 		{
-			var model = new GameModel(new()
-			{
-				{"State", new MwGameState()},
-				{"MaxPlayerCount", 8},
-				{"BetArray", Bets},
-			});
-			for (int place = 1; place <= 8; place++)
-				model.Set(CommonUtils.Field(place, "PlayBet"), (long)Bets[0]);
-			return model;
-		}
+			{"State", new MwGameState()},
+			{"MaxPlayerCount", 8}
+		});
 
 		protected override FSM CreateFsm()
 		{

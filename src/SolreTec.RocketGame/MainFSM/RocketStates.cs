@@ -10,7 +10,7 @@ using UniRx;
 
 namespace SolreTec.RocketGame.MainFSM
 {
-	// "Init": asks the round state once; ready when it came (the response module has put it in the model).
+	// "Init": asks the round state and the bets once; ready when they came (the response module has put the round in the model).
 	public class SRocketMainInit : SInit
 	{
 		public SRocketMainInit(DynamicModel model) : base(model)
@@ -21,7 +21,12 @@ namespace SolreTec.RocketGame.MainFSM
 		{
 			Model.Get<RocketGameClientRequester>("RocketGameClient")
 				.Request(new MwRocketRequest())
-				.Subscribe(res => InfoApplied = true, error =>
+				.Subscribe(res =>
+				{
+					if (res.GameInfo != null)
+						CommonUtils.ApplyInfo(Model, res.GameInfo);
+					InfoApplied = true;
+				}, error =>
 				{
 					InfoRequested = false;
 					Log.Error(error);

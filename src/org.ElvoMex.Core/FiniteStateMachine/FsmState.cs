@@ -22,7 +22,6 @@ namespace org.ElvoMex.Core.FiniteStateMachine
 		protected void AddUpdate(Action action) => _update.Add(action);
 
 		protected void Bind(string name, Action handler) => Events.Bind(name, handler);
-		protected void Bind<T>(string name, Action<T> handler) => Events.Bind(name, handler);
 		protected void Bind<T1, T2>(string name, Action<T1, T2> handler) => Events.Bind(name, handler);
 
 		internal void RunEnter() => Run(_enter);

@@ -6,25 +6,21 @@ namespace org.ElvoMex.Tools.Internal
 	{
 		RequestIsNull,
 		ResponseIsNull,
-		GameStatus,
 	}
 
 	public class TcpException : Exception
 	{
-		public ETcpExceptionType Type { get; }
-
-		public TcpException(ETcpExceptionType type, string message) : base(message)
+		public TcpException(ETcpExceptionType type, string message) : base($"{type}: {message}")
 		{
-			Type = type;
 		}
 	}
 
 	// A refusal of the game server carrying its status.
-	public class GameTcpException<TStatus> : TcpException
+	public class GameTcpException<TStatus> : Exception
 	{
 		public TStatus Status { get; }
 
-		public GameTcpException(TStatus status, string message) : base(ETcpExceptionType.GameStatus, message)
+		public GameTcpException(TStatus status, string message) : base(message)
 		{
 			Status = status;
 		}

@@ -48,7 +48,7 @@ namespace SolreTec.Common.Internal.Client
 				if (request.Trx.IsEmpty && trx != null)
 					request.Trx = trx;
 				using var content = new ByteArrayContent(request.ToByteArray());
-				using var response = await Http.PostAsync(ServerSettings.Url + request.Module, content);
+				using var response = await Http.PostAsync(new Uri(new Uri(ServerSettings.Url), request.Module), content);
 				response.EnsureSuccessStatusCode();
 				answer = PWebModuleResponse.Parser.ParseFrom(await response.Content.ReadAsByteArrayAsync());
 			}

@@ -12,11 +12,8 @@ namespace org.ElvoMex.Tools.Anims.AnimCore
 
 		private Vector3 _baseScale;
 
-		public int PlayCount { get; private set; }
-
 		public void Play()
 		{
-			PlayCount++;
 			if (!Path.IsPlaying) _baseScale = transform.localScale;
 			Path.StopPath();
 			var half = _duration / 2;
