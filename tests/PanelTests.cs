@@ -2,20 +2,28 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
+using org.ElvoMex.Core.FiniteStateMachine;
 using org.ElvoMex.Core.Model;
+using org.ElvoMex.Tools.Anims.AnimCore;
 using SolreTec;
+using SolreTec.Common;
+using SolreTec.Common.Device;
 using SolreTec.Common.GameComponents.BalanceOffsetLogic;
 using SolreTec.Common.GameComponents.Players;
 using SolreTec.Common.Internal.Middleware;
+using SolreTec.Plinko;
 using SolreTec.Plinko.Base;
 using SolreTec.Plinko.Data;
+using SolreTec.Plinko.MainFSM;
 using SolreTec.Plinko.Views.LastBets;
 using SolreTec.Plinko.Views.PlayerPanel;
 using SolreTec.Plinko.Views.TopWins;
+using SolreTec.SingleGameCommon.Players;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using ZalmeNo.Internal.Proto.Stellar;
 using static Host.Scenes;
 
 public class PanelTests
@@ -27,6 +35,7 @@ public class PanelTests
 		PlayerLoop.Reset();
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		GameModel.Current = _model = new GameModel(new Dictionary<string, object>());
+		GameSettings.Current = null;
 	}
 
 	private static void Run(float seconds)
@@ -132,5 +141,86 @@ public class PanelTests
 		_model.Set("TopWins", new List<MwPlinkoTopWinData> { new() { Value = 500, TimeAgo = 7200 } });
 		Assert.True(root.activeSelf);
 		Assert.Equal("2 h ago", root.GetComponentsInChildren<TopWinPlate>(false)[0].transform.GetChild(1).GetComponent<TMP_Text>().text);
+	}
+
+	private class Recorder : FsmState
+	{
+		public readonly List<string> Calls = new();
+
+		public Recorder()
+		{
+			Bind("OnStateTick", () => Calls.Add("OnStateTick"));
+			Bind("OnStateChanged", () => Calls.Add("OnStateChanged"));
+		}
+	}
+
+	[Fact]
+	public void StateUpdaterRelaysStateToFsm()
+	{
+		var state = new Recorder();
+		GameSettings.Current = new GameSettings { Model = _model, Fsm = new FSM() };
+		GameSettings.Current.Fsm.Add(state);
+		GameSettings.Current.Fsm.Change(nameof(Recorder));
+		Add<PlinkoStateUpdater>(Obj("game", null));
+		PlayerLoop.Frame(0.1f);
+		_model.Set("State", new MwGameState { Status = PEventGameState.Bet });
+		Assert.Equal(new[] { "OnStateChanged", "OnStateTick" }, state.Calls);
+		_model.Set("State", new MwGameState { Status = PEventGameState.Bet });
+		_model.Set("State", new MwGameState { Status = PEventGameState.Win });
+		Assert.Equal(new[] { "OnStateChanged", "OnStateTick", "OnStateTick", "OnStateChanged", "OnStateTick" }, state.Calls);
+	}
+
+	[Fact]
+	public void WinInfoShowsLastWinInPlaceCurrency()
+	{
+		var root = Obj("panel", null, false);
+		var win = Obj("win", root);
+		TMP_Text kf = Text("kf", win), sum = Text("win", win);
+		var info = Add<PlinkoPlayerWinInfo>(win, "_tKf", kf, "_tWin", sum);
+		var panel = Add<PlinkoPlayerPanel>(root);
+		root.SetActive(true);
+		_model.Set("P2Currency", "EUR");
+		panel.Index = info.Index = 2;
+		_model.EventManager.Invoke(CommonUtils.Event(2, "ShowWin"), new MwPlinkoBet { Place = 2, Bet = 100, TotalKf = 350, TotalWin = 350 });
+		Assert.Equal(GameUtils.FormatKfFast(350), kf.text);
+		Assert.Equal(GameUtils.GetFormattedValueString(350, "EUR"), sum.text);
+	}
+
+	[Fact]
+	public void DesktopPanelClickAnimAndBorders()
+	{
+		var place = Obj("place", Obj("places", null, true, 1440, 400), false, 240, 400);
+		var button = Obj("button", place);
+		GameObject left = Obj("left", place), right = Obj("right", place);
+		var panel = Add<PlinkoPlayerPanelDesktop>(place, "_clickAnim", Add<AxAnim>(button),
+			"_playerBorders", Add<PlayerBorders>(place, "_leftBorder", left.transform, "_rightBorder", right.transform));
+		place.SetActive(true);
+		_model.Set("MaxPlayerCount", 4);
+		panel.Index = 1;
+		Assert.False(left.activeSelf);
+		Assert.True(right.activeSelf);
+		Assert.Equal(new Vector2(150, 0), ((RectTransform)right.transform).anchoredPosition);
+		Assert.Equal(60f, ((RectTransform)right.transform).sizeDelta.x);
+		_model.EventManager.Invoke(CommonUtils.Event(1, "DeviceBtn"), ECustomInputCode.Play, false);
+		PlayerLoop.Frame(0.05f);
+		Assert.InRange(button.transform.localScale.x, 1.05f, 1.15f);
+		Run(0.5f);
+		Assert.Equal(Vector3.one, button.transform.localScale);
+	}
+
+	[Fact]
+	public void PosMoverSlidesOnItsEvent()
+	{
+		var go = Obj("mover", null);
+		Add<ObjectPosMover>(go, "_eventName", "MovePanel", "_finishPosition", new Vector3(100, 0, 0), "_animationDuration", 0.4f);
+		PlayerLoop.Frame(0.1f);
+		_model.EventManager.Invoke("MovePanel", true);
+		PlayerLoop.Frame(0.2f);
+		Assert.InRange(go.transform.localPosition.x, 49f, 51f);
+		Run(0.5f);
+		Assert.Equal(new Vector3(100, 0, 0), go.transform.localPosition);
+		_model.EventManager.Invoke("MovePanel", false);
+		Run(0.5f);
+		Assert.Equal(Vector3.zero, go.transform.localPosition);
 	}
 }
