@@ -1,6 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.Threading;
 using Host;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Server;
@@ -18,23 +15,12 @@ public class HostTests
 		server.Start(GameServer.FreeUrl());
 		ServerSettings.Url = server.Url;
 		Scenes.Plinko();
-		Assert.True(Run(() => Scenes.PlinkoState() == "Ready" && P3().Contains("Balance: 100") && P3().Contains("EUR")));
+		Assert.True(PlinkoTable.RunUntil(() => Scenes.PlinkoState() == "Ready" && P3().Contains("Balance: 100") && P3().Contains("EUR")));
 		Host.Program.Apply("3");
-		Assert.True(Run(() => P3().Contains("Ball: ")));
-		Assert.True(Run(() => P3().Contains("Profit: ")));
+		Assert.True(PlinkoTable.RunUntil(() => P3().Contains("Ball: ")));
+		Assert.True(PlinkoTable.RunUntil(() => P3().Contains("Profit: ")));
 		PlayerLoop.Reset();
 	}
 
 	static string P3() => ScreenPrinter.Read().TryGetValue("P3", out string texts) ? texts : "";
-
-	static bool Run(Func<bool> done)
-	{
-		for (var clock = Stopwatch.StartNew(); clock.Elapsed.TotalSeconds < 10; Thread.Sleep(5))
-		{
-			PlayerLoop.Frame(0.05f);
-			if (done())
-				return true;
-		}
-		return false;
-	}
 }

@@ -15,7 +15,7 @@ public class PlayerTests
 		int infos = 0;
 		table.Model.EventManager.Bind("OnBetArrayChanged", () => infos++);
 		// ready, and the info asked again on entering Ready has been applied
-		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Ready" && infos == 2));
+		Assert.True(PlinkoTable.RunUntil(() => table.Fsm.CurrentName == "Ready" && infos == 2));
 		table.Model.EventManager.Bind<MwPlinkoBet>("DropNewBall", drops.Add);
 		return table;
 	}
@@ -31,7 +31,7 @@ public class PlayerTests
 
 		DeviceInput.Press(3, ECustomInputCode.Play, true);
 		Assert.Equal("RequestBet", table.Player(3).CurrentName);
-		Assert.True(table.RunUntil(() => drops.Count == 1 && table.Player(3).CurrentName == "Play"));
+		Assert.True(PlinkoTable.RunUntil(() => drops.Count == 1 && table.Player(3).CurrentName == "Play"));
 
 		var drop = drops[0];
 		Assert.Equal((3, 50L), (drop.Place, drop.Bet));
@@ -54,7 +54,7 @@ public class PlayerTests
 		table.Model.Set("P5PlayBet", 20L);
 
 		DeviceInput.Press(5, ECustomInputCode.Play, true);
-		Assert.True(table.RunUntil(() => table.Player(5).CurrentName == "Error"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Player(5).CurrentName == "Error"));
 		Assert.False(string.IsNullOrEmpty(table.Model.GetString("P5Error")));
 		Assert.Equal(1, Stat(table, 5, "PlaceBetErrorErrorInsufficientBalance"));
 
@@ -71,7 +71,7 @@ public class PlayerTests
 		var drops = new List<MwPlinkoBet>();
 		using var table = ReadyTable(drops);
 		table.Server.Stop();
-		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Disconnect"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Fsm.CurrentName == "Disconnect"));
 
 		DeviceInput.Press(2, ECustomInputCode.Play, true);
 		Assert.Equal("Play", table.Player(2).CurrentName);
@@ -86,7 +86,7 @@ public class PlayerTests
 		table.Model.Set("P4PlayBet", 300L);
 
 		DeviceInput.Press(4, ECustomInputCode.Play, true);
-		Assert.True(table.RunUntil(() => table.Model.GetLong("P4PlayBet") != 300L && table.Player(4).CurrentName == "Play"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Model.GetLong("P4PlayBet") != 300L && table.Player(4).CurrentName == "Play"));
 		Assert.Equal(200L, table.Model.GetLong("P4PlayBet"));
 		Assert.Empty(drops);
 		Assert.Equal(GameServer.StartBalance, table.Server.Balance(4));
@@ -102,7 +102,7 @@ public class PlayerTests
 
 		table.Player(6).Invoke("OnDisconnect");
 		Assert.Equal("Play", table.Player(6).CurrentName);
-		Assert.True(table.RunUntil(() => table.Model.GetLong("P6Balance") != GameServer.StartBalance));
+		Assert.True(PlinkoTable.RunUntil(() => table.Model.GetLong("P6Balance") != GameServer.StartBalance));
 		Assert.Empty(drops);
 	}
 }

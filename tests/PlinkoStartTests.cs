@@ -36,7 +36,7 @@ public sealed class PlinkoTable : IDisposable
 	public FSM Player(int place) => Game.Settings.Players[place];
 
 	// Runs frames (0.05 s of game time each) until the condition holds; false after 10 s of real time.
-	public bool RunUntil(Func<bool> condition)
+	public static bool RunUntil(Func<bool> condition)
 	{
 		var clock = Stopwatch.StartNew();
 		while (clock.Elapsed.TotalSeconds < 10)
@@ -63,7 +63,7 @@ public class PlinkoStartTests
 	{
 		using var table = new PlinkoTable();
 		Assert.Equal("Init", table.Fsm.CurrentName);
-		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Ready"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Fsm.CurrentName == "Ready"));
 
 		var model = table.Model;
 		Assert.Equal(table.Server.BucketMultipliers.Select(m => (int)m), model.Get<int[]>("CupMults"));
@@ -126,23 +126,23 @@ public class PlinkoStartTests
 	public void ServerGoneThenBackRestartsFromInit()
 	{
 		using var table = new PlinkoTable();
-		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Ready"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Fsm.CurrentName == "Ready"));
 
 		table.Server.Stop();
-		Assert.True(table.RunUntil(() => table.Fsm.CurrentName == "Disconnect"));
+		Assert.True(PlinkoTable.RunUntil(() => table.Fsm.CurrentName == "Disconnect"));
 		Assert.False(table.Model.GetBool("DeviceAvailable"));
 		Assert.False(table.Game.Client.IsConnected);
 		Assert.Equal(EPlinkoPlayerStateType.Empty, table.Model.Get<EPlinkoPlayerStateType>("P3Status"));
 
 		var states = new List<string>();
 		table.Server.Start(table.Server.Url);
-		Assert.True(table.RunUntil(() =>
+		Assert.True(PlinkoTable.RunUntil(() =>
 		{
 			states.Add(table.Fsm.CurrentName);
 			return table.Fsm.CurrentName == "Ready";
 		}));
 		Assert.Contains("Init", states);
 		Assert.True(table.Model.GetBool("DeviceAvailable"));
-		Assert.True(table.RunUntil(() => table.Model.Get<EPlinkoPlayerStateType>("P3Status") == EPlinkoPlayerStateType.Play));
+		Assert.True(PlinkoTable.RunUntil(() => table.Model.Get<EPlinkoPlayerStateType>("P3Status") == EPlinkoPlayerStateType.Play));
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using org.ElvoMex.Core.Games.Common;
 using org.ElvoMex.Core.Model;
 using SolreTec.Common.GameComponents.Colors;
@@ -46,11 +45,7 @@ public class RocketTests
 		var seen = new HashSet<PEventGameState>();
 		var rounds = new HashSet<long>();
 		model.EventManager.Bind<MwGameState>("OnStateChanged", s => { seen.Add(s.Status); rounds.Add(s.UniqueId); });
-		while (real.Elapsed.TotalSeconds < 10 && (seen.Count < 3 || rounds.Count < 3))
-		{
-			PlayerLoop.Frame(0.05f);
-			Thread.Sleep(5);
-		}
+		PlinkoTable.RunUntil(() => seen.Count >= 3 && rounds.Count >= 3);
 		server.Stop();
 
 		Assert.Equal("Ready", game.Settings.Fsm.CurrentName);
