@@ -1,10 +1,8 @@
 #!/usr/bin/env bash
 # Regenerates the protobuf C# files that the first commit lacks (not run by CI).
-# protoc from the Grpc.Tools NuGet package; sources: ../shared/protos/*.proto with this folder's
-# StellarWeb_module.proto in place of the shared one; extract.py keeps only the missing types.
+# protoc from the Grpc.Tools NuGet package; sources: this folder's *.proto; extract.py keeps only the missing types.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd); repo=$(dirname "$here")
-shared=${SHARED_PROTOS:-$repo/../shared/protos}
 ver=2.76.0; pkgs=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 case $(uname -m) in aarch64|arm64) arch=arm64;; *) arch=x64;; esac
 tmp=$(mktemp -d); trap 'rm -rf "$tmp"' EXIT
@@ -13,9 +11,9 @@ if [ ! -e "$pkgs/grpc.tools/$ver/tools/linux_$arch/protoc" ]; then
 fi
 tools=$pkgs/grpc.tools/$ver; protoc=$tools/tools/linux_$arch/protoc; chmod +x "$protoc"
 mkdir -p "$tmp/in" "$tmp/gen"
-cp "$shared"/*.proto "$tmp/in/"; chmod u+w "$tmp/in"/*; cp "$here/StellarWeb_module.proto" "$tmp/in/"
+cp "$here"/*.proto "$tmp/in/"
 "$protoc" -I "$tmp/in" -I "$tools/build/native/include" --csharp_out="$tmp/gen" "$tmp/in"/*.proto
-python3 "$shared/extract.py" "$tmp/gen" "$tmp/full" "$tmp/slim"
+python3 "$here/extract.py" "$tmp/gen" "$tmp/full" "$tmp/slim"
 put() { cp "$tmp/slim/$1" "$repo/src/$2"; }
 put GalleNoCommon.cs Sources/Runtime/Proto/SolreTec/Internal/Proto/GalleNo/GalleNoCommon.cs
 put GalleNoAdmin.cs GalleNo/GalleNoAdmin.cs

@@ -95,7 +95,7 @@ public class PanelTests
 		string Text(string field) => ((TMP_Text)typeof(LastBetsPlate).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plate)).text;
 
 		plate.SetData(new LastBetStatisticalData { Time = new DateTime(2024, 5, 1, 14, 5, 9), Bet = 100, PayKf = 300, Profit = 200 }, 0);
-		Assert.Equal("14:05:09", Text("_timeText"));
+		Assert.Equal("02:05:09", Text("_timeText"));
 		Assert.Equal("1.00", Text("_betText"));
 		Assert.Equal(GameUtils.FormatKfFast(300), Text("_payKfText"));
 		Assert.Equal("+2.00", Text("_profitText"));

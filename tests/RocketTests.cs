@@ -67,12 +67,13 @@ public class RocketTests
 	public void BotsListKeepsTheCurrentRound()
 	{
 		var list = new RocketBetInfoRoundList();
-		PlayerBot Bot(string name, long bet, long win = 0) => RocketUtils.CreatePlayerBot(new MwBet { Name = name, Bet = bet, Win = win });
+		PlayerBot Bot(string name, long bet) => RocketUtils.CreatePlayerBot(new MwBet { Name = name, Bet = bet });
 
 		var first = list.UpdateList(5, new List<PlayerBot> { Bot("Mia", 10), Bot("Paul", 20) });
-		Assert.Same(first, list.UpdateList(5, new List<PlayerBot> { Bot("Paul", 20, 40), Bot("Eva", 50) }));
+		var paul = Bot("Paul", 20);
+		Assert.Same(first, list.UpdateList(5, new List<PlayerBot> { paul, Bot("Eva", 50) }));
 		Assert.Equal(new[] { "Mia", "Paul", "Eva" }, first.Select(b => b.Name));
-		Assert.Equal(40, first[1].Win);
+		Assert.Same(paul, first[1]);
 
 		var second = list.UpdateList(6, new List<PlayerBot> { Bot("Ida", 100) });
 		Assert.NotSame(first, second);

@@ -17,7 +17,6 @@ namespace SolreTec.Common
 		private IDisposable _request;
 		private bool _waiting;
 		private float _sinceRequest;
-		private DateTime _metricStart;
 
 		protected DynamicModel Model { get; }
 		public GameSettings Settings { get; set; }
@@ -48,10 +47,9 @@ namespace SolreTec.Common
 			OnError(new TimeoutException("No answer from the game server"));
 		}
 
-		// Measures the round trip of this request (model "Ping", ms).
+		// Marks a request for the studio's metrics, which nothing in this build reads.
 		protected void InsertMetric(MwRequest request)
 		{
-			_metricStart = DateTime.Now;
 		}
 
 		public void Update(float deltaTime)
@@ -73,7 +71,6 @@ namespace SolreTec.Common
 		private void OnResponse(MwResponse response)
 		{
 			_waiting = false;
-			Model.Set("Ping", (long)(DateTime.Now - _metricStart).TotalMilliseconds);
 			ApplyResponse(response);
 		}
 

@@ -9,9 +9,7 @@ namespace SolreTec.RocketGame
 		{
 			Place = bet.Place,
 			Name = bet.Name,
-			Bet = bet.Bet,
-			CashoutKf = bet.CashoutKf,
-			Win = bet.Win
+			Bet = bet.Bet
 		};
 	}
 }

@@ -5,7 +5,5 @@ namespace org.ElvoMex.Core.Games.Common
 		public int Place { get; set; }
 		public string Name { get; set; }
 		public long Bet { get; set; }
-		public long CashoutKf { get; set; }
-		public long Win { get; set; }
 	}
 }

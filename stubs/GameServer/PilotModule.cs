@@ -55,30 +55,19 @@ namespace SolreTec.Server
 
 			var state = new PModulePilotState { RoundId = _round.Id, TickIntervalMs = TickIntervalMs, Kf = 100 };
 			if (now < _round.FlyStart)
-			{
 				state.Phase = PhaseBet;
-				state.PhaseTimeLeftMs = (long)(_round.FlyStart - now).TotalMilliseconds;
-			}
 			else if (now < _round.CrashAt)
 			{
-				state.Phase = PhaseFly; // time left stays 0: the crash point is not told before it happens
+				state.Phase = PhaseFly;
 				state.Kf = (ulong)Math.Min(_round.Crash - 1, (long)(100 * Math.Exp(Growth * (now - _round.FlyStart).TotalSeconds)));
 			}
 			else
 			{
 				state.Phase = PhaseCrash;
 				state.Kf = (ulong)_round.Crash;
-				state.PhaseTimeLeftMs = (long)(_round.End - now).TotalMilliseconds;
 			}
 
-			foreach (var bot in _round.Bets)
-			{
-				var bet = bot.Clone();
-				bool cashed = state.Phase != PhaseBet && bet.CashoutKf <= state.Kf && (long)bet.CashoutKf < _round.Crash;
-				bet.CashoutKf = cashed ? bet.CashoutKf : 0;
-				bet.Win = cashed ? bet.Bet * bet.CashoutKf / 100 : 0;
-				state.Bets.Add(bet);
-			}
+			state.Bets.AddRange(_round.Bets);
 			state.History.AddRange(_history);
 			return state;
 		}
@@ -91,12 +80,10 @@ namespace SolreTec.Server
 			var round = new Round { Id = id, Start = start, FlyStart = start + BetTime, Crash = crash };
 			round.CrashAt = round.FlyStart + TimeSpan.FromSeconds(Math.Log(crash / 100.0) / Growth);
 			round.End = round.CrashAt + CrashTime;
-			// bots: CashoutKf holds each bot's target until the state shows whether it was reached
 			round.Bets = BotNames.OrderBy(n => random.Next()).Take(random.Next(3, 8)).Select(name => new PPilotBet
 			{
 				Name = name,
 				Bet = Bets[random.Next(Bets.Length)],
-				CashoutKf = (ulong)(110 + random.Next(0, 400)),
 			}).ToList();
 			return round;
 		}

@@ -40,15 +40,6 @@ namespace UnityEngine
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
-			if (original is ScriptableObject so)
-			{
-				var copy = (ScriptableObject)Serializer.New(so.GetType());
-				map[so] = copy;
-				Serializer.CopyFields(so, copy, map);
-				copy.name = so.name + "(Clone)";
-				copy.Init();
-				return copy;
-			}
 			GameObject src = original is Component c ? c.gameObject : (GameObject)original;
 			GameObject root = src.CloneTree(map);
 			foreach (var pair in map.ToArray())

@@ -25,12 +25,6 @@ namespace UnityEngine.UI
 			if (m_Sprite != null && m_Sprite.rect.width > 0 && rectTransform != null) rectTransform.sizeDelta = m_Sprite.rect.size;
 		}
 	}
-
-	public class Text : MaskableGraphic
-	{
-		[SerializeField] string m_Text = "";
-		public virtual string text { get => m_Text; set => m_Text = value; }
-	}
 }
 
 namespace TMPro

@@ -51,8 +51,6 @@ namespace SolreTec.RocketGame.Internal
 				Place = (int)b.Place,
 				Name = b.Name,
 				Bet = (long)b.Bet,
-				CashoutKf = (long)b.CashoutKf,
-				Win = (long)b.Win,
 			}).ToArray();
 			result.ResponseRocket.History = pilot.History.Select(h => (long)h).ToArray();
 			return result;

@@ -22,7 +22,7 @@ namespace SolreTec.Plinko.Views.LastBets
         public void SetData(LastBetStatisticalData data, int index)
         {
             _data = data;
-            _timeText.text = _data.Time.ToString("HH:mm:ss");
+            _timeText.text = _data.Time.ToString("hh:mm:ss");
             _betText.text = $"{(_data.Bet / 100d):F2}";
             _payKfText.text = GameUtils.FormatKfFast(_data.PayKf);
             if (_data.Profit >= 0)

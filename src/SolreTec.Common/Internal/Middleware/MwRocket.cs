@@ -22,7 +22,5 @@ namespace SolreTec.Common.Internal.Middleware
 		public int Place { get; set; }
 		public string Name { get; set; }
 		public long Bet { get; set; }
-		public long CashoutKf { get; set; }
-		public long Win { get; set; }
 	}
 }
