@@ -141,7 +141,7 @@ namespace Host
 			if (go.GetComponent<PlinkoBall>() && _grid.Count > 0) // where a ball is: the nail or cup nearest to it
 				texts.Add((group, "At", _grid.OrderBy(g => (g.transform.position - go.transform.position).sqrMagnitude).First().name));
 			if (go.GetComponent<TMP_Text>() is TMP_Text t && t.enabled && t.alpha > 0 && !string.IsNullOrEmpty(t.text))
-				texts.Add((group, go.name, t.text));
+				texts.Add((group, go.transform.parent?.GetComponent<GridNail>() is GridNail nail ? nail.name : go.name, t.text));
 			for (int i = 0; i < go.transform.childCount; i++)
 				Walk(go.transform.GetChild(i).gameObject, group, depth + 1, texts);
 		}

@@ -59,7 +59,7 @@ namespace Host
 			var hit = Obj("Hit", nailPrefab);
 			var x2 = Obj("X2", nailPrefab);
 			Add<GridNail>(nailPrefab, "_hitImage", Add<Image>(hit), "_hitAnim", Add<org.RvnTools.Tools.Anims.AnimCore.AxAnim>(hit), "_x2Effect", x2,
-				"_x2hitAnim", Add<org.RvnTools.Tools.Anims.AnimCore.AxAnim>(x2), "_x2Text", Obj("X2Text", nailPrefab));
+				"_x2hitAnim", Add<org.RvnTools.Tools.Anims.AnimCore.AxAnim>(x2), "_x2Text", Text("X2Text", nailPrefab, "x2").gameObject);
 			var cupPrefab = Obj("Cup", null, false);
 			Add<GridCup>(cupPrefab, "_multiplierText", Text("x", cupPrefab));
 			Add<CupImageSpriteSkinned>(cupPrefab, "_image", Add<Image>(cupPrefab), "_items", new object[0], "_defaultSprite", new Sprite());
@@ -70,7 +70,7 @@ namespace Host
 				"_pathfinder", pathfinder, "_startBallPosition", Obj("Start", board).transform);
 			Add<GridResizer>(board, "_horizontalSettings", Grid(300, 60, 50), "_verticalSettings", Grid(500, 45, 40));
 			Add<NailsGeneratorTriangle>(board, "_nailPrefab", nailPrefab.GetComponent<GridNail>(), "_cupPrefab", cupPrefab.GetComponent<GridCup>(),
-				"_rowsCount", 8, "_x2Rows", new int[0], "_ballController", balls, "_pathfinder", pathfinder);
+				"_rowsCount", 8, "_ballController", balls, "_pathfinder", pathfinder);
 
 			var topWinPrefab = Obj("TopWin", null, false);
 			Add<TopWinPlate>(topWinPrefab, "_backgroundImage", Add<Image>(topWinPrefab), "_winValueText", Text("Win", topWinPrefab),

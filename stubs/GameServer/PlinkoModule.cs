@@ -12,6 +12,7 @@ namespace SolreTec.Server
 	{
 		public const long StartBalance = 10000;
 		public const int TopWinCount = 10;
+		public const int X2Odds = 5; // one drop in X2Odds passes one x2 nail on its way to the cup
 
 		private class Jackpot
 		{
@@ -34,7 +35,7 @@ namespace SolreTec.Server
 		};
 		private long _trx;
 
-		// 8 rows of nails → 9 cups; x100 multipliers, RTP ≈ 99 % under the binomial(8, ½) fall
+		// 8 rows of nails → 9 cups; x100 multipliers, RTP ≈ 99 % under the binomial(8, ½) fall, before x2 nails
 		public uint[] BucketMultipliers { get; set; } = { 560, 210, 110, 100, 50, 100, 110, 210, 560 };
 		public ulong[] Bets { get; set; } = { 10, 20, 50, 100, 200, 500, 1000 };
 
@@ -88,7 +89,7 @@ namespace SolreTec.Server
 			for (int row = 1; row < BucketMultipliers.Length; row++)
 				bucket += _random.Next(2);
 			uint win = BucketMultipliers[bucket];
-			uint totalWin = win; // no x2 nail events: total coefficient = cup multiplier
+			uint totalWin = _random.Next(X2Odds) == 0 ? win * 2 : win;
 			long pay = bet * totalWin / 100;
 
 			_balances[place - 1] += pay - bet;
@@ -114,7 +115,7 @@ namespace SolreTec.Server
 		// the bets list (cents) and the biggest possible pay, for both modules
 		private PModulePlinkoConfiguration Configuration()
 		{
-			var result = new PModulePlinkoConfiguration { MaxWin = Bets.Max() * BucketMultipliers.Max() / 100 };
+			var result = new PModulePlinkoConfiguration { MaxWin = Bets.Max() * BucketMultipliers.Max() * 2 / 100 };
 			result.Bets.AddRange(Bets);
 			return result;
 		}
