@@ -21,7 +21,7 @@ namespace SolreTec.Server
 		private class Round
 		{
 			public ulong Id;
-			public DateTime Start, FlyStart, CrashAt, End;
+			public DateTime FlyStart, CrashAt, End;
 			public long Crash;
 			public List<PPilotBet> Bets;
 		}
@@ -77,7 +77,7 @@ namespace SolreTec.Server
 			ulong mix = unchecked(((ulong)_seed << 32 | id) * 0x9E3779B97F4A7C15UL); // neighbouring seeds give neighbouring draws
 			var random = new Random((int)(mix ^ mix >> 29));
 			long crash = Math.Min(MaxCrash, Math.Max(100, (long)Math.Floor(99 / (1 - random.NextDouble()))));
-			var round = new Round { Id = id, Start = start, FlyStart = start + BetTime, Crash = crash };
+			var round = new Round { Id = id, FlyStart = start + BetTime, Crash = crash };
 			round.CrashAt = round.FlyStart + TimeSpan.FromSeconds(Math.Log(crash / 100.0) / Growth);
 			round.End = round.CrashAt + CrashTime;
 			round.Bets = BotNames.OrderBy(n => random.Next()).Take(random.Next(3, 8)).Select(name => new PPilotBet

@@ -252,14 +252,9 @@ namespace UnityEngine
 		public static ScriptableObject CreateInstance(Type type)
 		{
 			var o = (ScriptableObject)Serializer.New(type);
-			o.Init();
+			Messages.Call(o, "Awake");
+			Messages.Call(o, "OnEnable");
 			return o;
-		}
-
-		internal void Init()
-		{
-			Messages.Call(this, "Awake");
-			Messages.Call(this, "OnEnable");
 		}
 
 		internal override void DestroyNow()
