@@ -75,6 +75,7 @@ public class PanelTests
 		_model.Set("P1BalanceOffsetStorage", storage);
 		_model.Set("P1Currency", "EUR");
 		_model.Set("P1Balance", 1500L);
+		balance.Index = 0;
 		balance.Index = 1;
 		Assert.Equal(GameUtils.GetFormattedValueString(500, "EUR"), text.text);
 		_model.EventManager.Invoke(CommonUtils.Event(1, "AnimateBalanceOffsetChangeWithDelay"), EPlinkoBalanceOffset.TakeWin, 1000L, 1, 1f, 0.5f);
@@ -84,6 +85,9 @@ public class PanelTests
 		Run(1);
 		Assert.Equal(GameUtils.GetFormattedValueString(1500, "EUR"), text.text);
 		Assert.Equal(0, storage.Total);
+		_model.EventManager.Invoke(CommonUtils.Event(0, "AnimateBalanceOffsetChange"), EPlinkoBalanceOffset.TakeWin, 1000L, 1, 1f);
+		Run(2);
+		Assert.Equal(0, storage.Total); // place 0's events no longer reach place 1's balance
 	}
 
 	[Fact]

@@ -42,7 +42,7 @@ public class PlayerTests
 		Assert.Equal(-drop.TotalWin, offsets.GetOffset((int)EPlinkoBalanceOffset.TakeWin, 3));
 		Assert.Equal(GameServer.StartBalance, table.Model.GetLong("P2Balance"));
 		Assert.Equal(1, Stat(table, 3, "PlaceBetTryCount"));
-		Assert.Equal(0, Stat(table, 3, "BalanceMismatchPlaceBetErrorNull"));
+		Assert.Equal(0, Stat(table, 3, "BalanceMismatchPlaceBet"));
 	}
 
 	[Fact]

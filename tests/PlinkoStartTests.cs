@@ -79,10 +79,20 @@ public class PlinkoStartTests
 		}
 		Assert.Equal(Enumerable.Range(1, 8), model.Get<List<int>>("ActivePlayerIndexes"));
 		Assert.Equal(8, model.GetInt("PlayersCount"));
-		Assert.NotNull(model.Get<List<MwPlinkoTopWinData>>("TopWins"));
+		Assert.Null(model.Get<List<MwPlinkoTopWinData>>("TopWins", null)); // no win yet: events without top wins leave none
 		var jackpots = model.Get<List<PEventJackpot>>("Jackpots");
 		Assert.Equal(new[] { "Mini", "Major", "Grand" }, jackpots.Select(j => j.JackpotName));
 		Assert.Equal(table.Server.LocalJackpots().Jackpots.Select(j => j.Accumulate), jackpots.Select(j => j.Accumulate));
+
+		// answers older than one already handled (as when answers overtake each other) leave the newer balances
+		int answers = 0;
+		model.EventManager.Bind("OnJackpotsChanged", () => answers++);
+		table.Server.Clock = () => DateTime.UtcNow.AddMinutes(-1);
+		table.Server.SetBalance(1, 5);
+		Assert.True(PlinkoTable.RunUntil(() => answers >= 2));
+		Assert.Equal(GameServer.StartBalance, model.GetLong("P1Balance"));
+		table.Server.Clock = () => DateTime.UtcNow;
+		Assert.True(PlinkoTable.RunUntil(() => model.GetLong("P1Balance") == 5));
 	}
 
 	[Theory]

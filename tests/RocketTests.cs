@@ -113,6 +113,10 @@ public class RocketTests
 		Assert.False(images[2].enabled);
 		Assert.Null(images[2].sprite);
 
+		skin.UpdateSkin(new[] { 1 }); // elements with no param: as -1
+		Assert.Equal(new[] { "body1", "nose0" }, images.Take(2).Select(i => i.sprite.name));
+		Assert.False(images[2].enabled);
+
 		skin.UpdateSkin(null);
 		Assert.Equal(new[] { "body0", "nose0", "wings0" }, images.Select(i => i.sprite.name));
 		Assert.True(images.All(i => i.enabled));

@@ -11,7 +11,7 @@ using ZalmeNo.Internal.Proto.Stellar;
 namespace SolreTec.Common.Internal.Client
 {
 	// Web module client: a request is one HTTP POST of PWebModuleRequest bytes to {ServerSettings.Url}{module},
-	// sent when subscribed to; the answer is handled (ResponseHandler) and delivered on the main thread.
+	// sent when subscribed to; the answer is handled (ResponseHandler, with its events unless it is expired) and delivered on the main thread.
 	public class GameClient : IGameClient
 	{
 		private static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
@@ -69,7 +69,7 @@ namespace SolreTec.Common.Internal.Client
 				{
 					response = _converter.MwWebConverter.ToResponse(answer, request);
 					ResponseHandler?.Handle(response);
-					if (handleEvents)
+					if (handleEvents && !response.IsExpired)
 						foreach (var serverEvent in response.ServerEvents)
 							ResponseHandler?.Handle(_converter.MwWebConverter.EventToResponse(serverEvent));
 					if (response.Status != MwResponseGameStatus.Ok)

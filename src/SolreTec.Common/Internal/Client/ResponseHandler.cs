@@ -20,7 +20,7 @@ namespace SolreTec.Common.Internal.Client
 	}
 
 	// Every answer (and server event) of the game client passes here on the main thread: the platform part
-	// (balances, currency, top wins, active places) and then the game's modules by order.
+	// (balances, currency, top wins, active places; not from an expired answer) and then the game's modules by order.
 	public class ResponseHandler
 	{
 		private readonly DynamicModel _model;
@@ -36,7 +36,7 @@ namespace SolreTec.Common.Internal.Client
 
 		public void Handle(MwResponse response)
 		{
-			if (_handlePlaces)
+			if (_handlePlaces && !response.IsExpired)
 				HandlePlaces(response);
 			foreach (var module in _modules)
 				module.ResponseHandle(response);

@@ -57,7 +57,8 @@ namespace SolreTec.Common.Internal.Middleware
 			return new MwResponse
 			{
 				Balances = ToBalances(response.Balances),
-				TopWins = response.TopWins
+				// an event without top wins leaves the model's list as it is
+				TopWins = response.TopWins.Count == 0 ? null : response.TopWins
 					.Select(w => new MwPlinkoTopWinData { Place = (int)w.Place, Value = (long)w.Value, TimeAgo = Math.Max(0, now - w.Time) })
 					.ToList(),
 			};

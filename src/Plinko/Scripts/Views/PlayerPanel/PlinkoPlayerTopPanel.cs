@@ -78,7 +78,7 @@ namespace SolreTec.Plinko.Views.PlayerPanel
 
         private void SetScaleY(float value)
         {
-            _topPanelContainer.transform.localScale = transform.localScale.SetY(value);
+            _topPanelContainer.transform.localScale = _topPanelContainer.transform.localScale.SetY(value);
         }
     }
 }

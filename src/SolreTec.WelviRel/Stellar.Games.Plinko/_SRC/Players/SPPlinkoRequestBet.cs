@@ -85,7 +85,7 @@ namespace SolreTec.Plinko.Players
 				
 				var placeBet = res.ResponsePlinko.Bet;
 				
-				Stats.StatsCheckBalance(-placeBet.Bet + placeBet.TotalWin, _balanceBefore, "PlaceBetErrorNull");
+				Stats.StatsCheckBalance(-placeBet.Bet + placeBet.TotalWin, _balanceBefore, "PlaceBet");
 
 				ApplyBet(placeBet, _trx);
 				

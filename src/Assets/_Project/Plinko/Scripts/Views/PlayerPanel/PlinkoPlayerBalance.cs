@@ -18,7 +18,7 @@ namespace SolreTec.Plinko.Views.PlayerPanel
             set
             {
                 if (_index == value) return;
-                if (_index > 0) UnBind();
+                if (_index >= 0) UnBind();
                 _index = value;
                 Bind();
             }
