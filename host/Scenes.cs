@@ -58,8 +58,8 @@ namespace Host
 			var nailPrefab = Obj("Nail", null, false);
 			var hit = Obj("Hit", nailPrefab);
 			var x2 = Obj("X2", nailPrefab);
-			Add<GridNail>(nailPrefab, "_hitImage", Add<Image>(hit), "_hitAnim", Add<org.RvnTools.Tools.Anims.AnimCore.AxAnim>(hit), "_x2Effect", x2,
-				"_x2hitAnim", Add<org.RvnTools.Tools.Anims.AnimCore.AxAnim>(x2), "_x2Text", Text("X2Text", nailPrefab, "x2").gameObject);
+			Add<GridNail>(nailPrefab, "_hitImage", Add<Image>(hit), "_hitAnim", Add<AxAnim>(hit), "_x2Effect", x2,
+				"_x2hitAnim", Add<AxAnim>(x2), "_x2Text", Text("X2Text", nailPrefab, "x2").gameObject);
 			var cupPrefab = Obj("Cup", null, false);
 			Add<GridCup>(cupPrefab, "_multiplierText", Text("x", cupPrefab));
 			Add<CupImageSpriteSkinned>(cupPrefab, "_image", Add<Image>(cupPrefab), "_items", new object[0], "_defaultSprite", new Sprite());

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using org.ElvoMex.Core.Model;
-using org.RvnTools.Tools.Anims.AnimCore;
+using org.ElvoMex.Tools.Anims.AnimCore;
 using SolreTec.Common.Internal.Middleware;
 using SolreTec.Plinko.Data;
 using SolreTec.Plinko.Gameplay;

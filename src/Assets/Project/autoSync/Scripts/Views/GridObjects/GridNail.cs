@@ -1,7 +1,7 @@
 using SolreTec.Plinko.Views.Balls;
 using UnityEngine;
 using UnityEngine.UI;
-using org.RvnTools.Tools.Anims.AnimCore;
+using org.ElvoMex.Tools.Anims.AnimCore;
 
 namespace SolreTec.Plinko.Views.GridObjects
 {

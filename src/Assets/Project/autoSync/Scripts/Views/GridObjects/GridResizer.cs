@@ -1,6 +1,6 @@
 using SolreTec.Plinko.Views.GridObjects.Cups;
 using System.Collections.Generic;
-using org.RvnTools.Core;
+using org.ElvoMex.Core;
 using UnityEngine;
 
 namespace SolreTec.Plinko.Views.GridObjects
