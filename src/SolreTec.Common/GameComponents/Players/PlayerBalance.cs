@@ -20,7 +20,7 @@ namespace SolreTec.Common.GameComponents.Players
 		protected abstract long Balance { get; }
 		protected abstract string Currency { get; }
 		protected abstract BalanceOffsetStorage BalanceOffsetStorage { get; }
-		protected abstract bool OuterBalanceBalanceBlock { get; }
+		protected abstract bool OuterBalanceBlock { get; }
 
 		protected virtual void SendStatsChangeBalance(long newBalance) => Log.Debug($"{name}: balance {newBalance}");
 
@@ -30,7 +30,7 @@ namespace SolreTec.Common.GameComponents.Players
 
 		protected void OnBalanceChanged()
 		{
-			if (OuterBalanceBalanceBlock)
+			if (OuterBalanceBlock)
 				return;
 			SendStatsChangeBalance(Balance);
 			Refresh();

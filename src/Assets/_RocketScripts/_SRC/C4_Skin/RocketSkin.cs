@@ -84,7 +84,7 @@ namespace SolreTec.RocketGame.Skin
                 return;
             }
             
-            if (ChekRequiredElement(elementType))
+            if (CheckRequiredElement(elementType))
             {
                 ApplySkin(elementType, _defaultSkinIndeces);
                 return;
@@ -92,7 +92,7 @@ namespace SolreTec.RocketGame.Skin
             DisableImages(elementType);
         }
 
-        private bool ChekRequiredElement(int indexElement)
+        private bool CheckRequiredElement(int indexElement)
         {
             return _requiredElements.Any(element => (int)element == indexElement);
         }

@@ -29,7 +29,7 @@ namespace SolreTec.Plinko.MainFSM
 				RequestGameInfo = true
 			};
 
-			var disposable = Client.Request(request).Select(res =>
+			Client.Request(request).Select(res =>
 				{
 					if (res.GameInfo == null) throw new System.NullReferenceException("Info is NULL");
 					if (res.ResponsePlinko.GameSettings == null) throw new System.NullReferenceException("Game Settings is NULL");

@@ -9,6 +9,7 @@ using SolreTec.Base.Components;
 using SolreTec.Base.Components.Models;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Middleware;
+using SolreTec.Plinko.Data;
 using SolreTec.Plinko._SRC.Internal;
 using UniRx;
 using UnityEngine;
@@ -96,7 +97,7 @@ namespace SolreTec.Plinko.Players
 
 				if (err is GameTcpException<MwResponseGameStatus> tcpException)
 				{
-					Stats.Stats.AddStat($"PlaceBetError{tcpException.Status.ToString()}");
+					Stats.Stats.AddStat($"PlaceBetError{tcpException.Status}");
 					
 					switch (tcpException.Status)
 					{
@@ -135,7 +136,7 @@ namespace SolreTec.Plinko.Players
 				Stats.PlayerLogInfo($"[trx={trx?.ToBase64()}] BET SUCCESS! [Bet: {placeBet.Bet}], [Win: {placeBet.TotalWin}], [Kf: {placeBet.Kf}], [TotalKf: {placeBet.TotalKf}]]", "green");
 				Stats.Stats.AddStat("BetSuccess");
 				
-				Cash.BalanceOffsetStorage.ChangeBalanceOffset(4, -placeBet.TotalWin, PlayerIndex);
+				Cash.BalanceOffsetStorage.ChangeBalanceOffset((int)EPlinkoBalanceOffset.TakeWin, -placeBet.TotalWin, PlayerIndex);
 			}
 			else
 			{

@@ -23,9 +23,9 @@ namespace SolreTec.Plinko
             
             Path.StopPath();
             
-            EasingPath.EasingLinear(Path, _animationDuration, 0, 1, newPos =>
+            EasingPath.EasingLinear(Path, _animationDuration, 0, 1, progress =>
             {
-                transform.localPosition = Vector3.Lerp(startPos, finishPos, newPos);
+                transform.localPosition = Vector3.Lerp(startPos, finishPos, progress);
             });
         }
     }

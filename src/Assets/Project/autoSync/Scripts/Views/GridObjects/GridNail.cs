@@ -23,7 +23,7 @@ namespace SolreTec.Plinko.Views.GridObjects
 
         private GridNail()
         {
-            AddAwake(new System.Action[] { UpdateX2Visuals });
+            AddAwake(UpdateX2Visuals);
         }
 
         public override void Hit(PlinkoBall ball)

@@ -31,7 +31,7 @@ namespace SolreTec.Plinko.Views.PlayerPanel
         protected override BalanceOffsetStorage BalanceOffsetStorage =>
             Model.Get<BalanceOffsetStorage>(CommonUtils.FieldBalance(Index, "BalanceOffsetStorage"));
 
-        protected override bool OuterBalanceBalanceBlock => Model.GetBool(CommonUtils.Field(Index, "BalanceUpdateBlock"));
+        protected override bool OuterBalanceBlock => Model.GetBool(CommonUtils.Field(Index, "BalanceUpdateBlock"));
 
         protected override void SendStatsChangeBalance(long newBalance)
         {

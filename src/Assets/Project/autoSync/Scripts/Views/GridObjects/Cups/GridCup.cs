@@ -25,21 +25,21 @@ namespace SolreTec.Plinko.Views.GridObjects.Cups
         public void UpdateMultiplierText()
         {
             var fullPart = _cupMultiplier/100;
-            var fractalPart = _cupMultiplier - fullPart * 100;
+            var fractionalPart = _cupMultiplier - fullPart * 100;
 
-            if (fractalPart == 0)
+            if (fractionalPart == 0)
             {
                 _multiplierText.text = $"{fullPart}";
             }
             else
             {
-                if (fractalPart % 10 == 0)
+                if (fractionalPart % 10 == 0)
                 {
-                    _multiplierText.text = $"{fullPart}.{fractalPart/10}";
+                    _multiplierText.text = $"{fullPart}.{fractionalPart/10}";
                 }
                 else
                 {
-                    _multiplierText.text = $"{fullPart}.{fractalPart:00}";
+                    _multiplierText.text = $"{fullPart}.{fractionalPart:00}";
                 }
             }
         }
@@ -47,7 +47,6 @@ namespace SolreTec.Plinko.Views.GridObjects.Cups
         public override void Hit(PlinkoBall ball)
         {
             ball.MultBetOnEnd(_cupMultiplier);
-            var betData = ball.BetData;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace SolreTec.Plinko.Updaters
         {
         }
         
-        protected override System.IObservable<MwResponse> Request()
+        protected override IObservable<MwResponse> Request()
         {
             var plinkoRequest = new MwPlinkoRequest
             {
