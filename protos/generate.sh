@@ -15,12 +15,12 @@ cp "$here"/*.proto "$tmp/in/"
 "$protoc" -I "$tmp/in" -I "$tools/build/native/include" --csharp_out="$tmp/gen" "$tmp/in"/*.proto
 python3 "$here/extract.py" "$tmp/gen" "$tmp/full" "$tmp/slim"
 put() { cp "$tmp/slim/$1" "$repo/src/$2"; }
-put GalleNoCommon.cs Sources/Runtime/Proto/SolreTec/Internal/Proto/GalleNo/GalleNoCommon.cs
-put GalleNoAdmin.cs GalleNo/GalleNoAdmin.cs
-put GalleNoModule.cs Assets/Scripts/GalleNo/Protos/GalleNoModule.cs
-put GalleNoModulePiggy.cs Assets/Scripts/GalleNo/Protos/GalleNoModulePiggy.cs
-put GalleNoVsportModuleRaces.cs Generated/Assembly-CSharp/Generated/GalleNoVsportModuleRaces.cs
-put GalleNoVsportPenalty.cs Generated/Assembly-CSharp/Generated/GalleNoVsportPenalty.cs
-put StellarEvents.cs Scripts/Backend/Events/StellarEvents.cs
+put GalleNoCommon.cs SolreTec.Internal.Proto/GalleNo/GalleNoCommon.cs
+put GalleNoAdmin.cs SolreTec.Internal.Proto/GalleNo/GalleNoAdmin.cs
+put GalleNoModule.cs SolreTec.Internal.Proto/GalleNo/GalleNoModule.cs
+put GalleNoModulePiggy.cs SolreTec.Internal.Proto/GalleNo/GalleNoModulePiggy.cs
+put GalleNoVsportModuleRaces.cs SolreTec.Internal.Proto/GalleNo/GalleNoVsportModuleRaces.cs
+put GalleNoVsportPenalty.cs SolreTec.Internal.Proto/GalleNo/GalleNoVsportPenalty.cs
+put StellarEvents.cs ZalmeNo.Internal.Proto/Stellar/StellarEvents.cs
 # the first commit already has a StellarInstantFruitSlots.cs (the two messages) in that folder
-put StellarInstantFruitSlots.cs Scripts/Stellar/Proto/StellarInstantFruitSlotsReflection.cs
+put StellarInstantFruitSlots.cs ZalmeNo.Internal.Proto/Stellar/StellarInstantFruitSlotsReflection.cs
